@@ -1,0 +1,467 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using HeatExchange.Forms;
+using System.Data.OleDb;
+
+namespace HeatExchange
+{
+    /// <summary>
+    /// A list of characteristics, one per dependent property, looked up by DependentCharactID;
+    /// lookups return the first match only.
+    /// </summary>
+    [SerializableAttribute()]
+    public class Substance : System.Collections.Generic.List<Characteristic>
+    {
+        private int _substanceType;
+        public int SubstanceType
+        {
+            get
+            {
+                return _substanceType;
+            }
+            set
+            {
+                _substanceType = value;
+            }
+        }
+
+        private int _substance_ID;
+        public int SubstanceID
+        {
+            get
+            {
+                return _substance_ID;
+            }
+            set
+            {
+                _substance_ID = value;
+            }
+        }
+
+        private bool _useMiscUnit;
+        [Browsable(false)]
+        public bool UseMiscUnit
+        {
+            get
+            {
+                return _useMiscUnit;
+            }
+            set
+            {
+                _useMiscUnit = value;
+
+                // Characteristics added after this setter runs do not pick up the flag.
+                foreach (Characteristic ch in this)
+                {
+                    ch.UseMiscUnit = value;
+                }
+            }
+        }
+
+        private string _substanceDbName;
+        [Browsable(false)]
+        public string SubstanceDBName
+        {
+            get
+            {
+                return _substanceDbName;
+            }
+            set
+            {
+                _substanceDbName = value;
+            }
+        }
+
+        private string _substanceName;
+        public string SubstanceName
+        {
+            get
+            {
+                return _substanceName;
+            }
+            set
+            {
+                _substanceName = value;
+            }
+        }
+
+        /// <summary>
+        /// The list copy is shallow: both substances share the same Characteristic objects.
+        /// _useMiscUnit is not copied.
+        /// </summary>
+        public Substance(Substance orgSubstance) : base(orgSubstance)
+        {
+            _substance_ID = orgSubstance._substance_ID;
+            _substanceName = orgSubstance._substanceName;
+            _substanceType = orgSubstance._substanceType;
+            _substanceDbName = orgSubstance._substanceDbName;
+        }
+
+        public Substance()
+        {
+            _substance_ID = 0;
+            _substanceName = string.Empty;
+            _substanceType = 0;
+            _substanceDbName = string.Empty;
+
+            AllocateСharactSet();
+        }
+
+        public Substance(int substanceType)
+        {
+            _substance_ID = 0;
+            _substanceName = string.Empty;
+            _substanceType = substanceType;
+            _substanceDbName = string.Empty;
+
+            AllocateСharactSet();
+        }
+
+        public void ReadCharacteristicsFromDB(OleDbConnection DbConnection)
+        {
+            // Opens and closes the connection only when it was closed on entry, so a caller
+            // holding it open keeps it open.
+            bool isIDB_Closed = DbConnection.State == ConnectionState.Closed;
+            if (isIDB_Closed) { DbConnection.Open(); }
+            foreach (Characteristic ch in this)
+            {
+                ch.ReadDataSeriesFromDB(DbConnection, _substance_ID);
+            }
+            if (isIDB_Closed) { DbConnection.Close(); }
+        }
+
+        public void ReadCharactPropertiesFromDB(OleDbConnection DbConnection)
+        {
+            bool isIDB_Closed = DbConnection.State == ConnectionState.Closed;
+            if (isIDB_Closed) { DbConnection.Open(); }
+            foreach (Characteristic ch in this)
+            {
+                ch.ReadCharactPropertiesFromDB(DbConnection);
+            }
+            if (isIDB_Closed) { DbConnection.Close(); }
+        }
+
+        public void SetCharacteristicDontShowFlag(CharacteristicsCode dependentCharact, bool dontShowFlag)
+        {
+            foreach (Characteristic ch in this)
+            {
+                if (ch.DependentCharactID == dependentCharact)
+                {
+                    ch.DontShow = dontShowFlag;
+                    // Stops at the first match, as InterpValue and GetCharacteristic do.
+                    break;
+                }
+            }
+        }
+
+        public void HideAllCharacteristic()
+        {
+            foreach (Characteristic ch in this)
+            {
+                ch.DontShow = true;
+            }
+        }
+
+        private void AllocateСharactSet()
+        {
+            // Types 0 and 1 get the full fluid set; any other type gets only thermal conductivity
+            // versus temperature.
+            if (_substanceType == 0 || _substanceType == 1)
+            {
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.ro)); 
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.c));
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.lambda)); 
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.mu)); 
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.beta)); 
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.r)); 
+
+                // Boiling temperature is looked up by pressure, so BoilingTemperature passes a
+                // pressure as x.
+                Add(new Characteristic(CharacteristicsCode.P, CharacteristicsCode.T));
+
+                this[Count - 1].CharacteristicName = "Температура кипения"; 
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.sigma)); 
+
+                // Fouling resistance has no argument; FoulingHeatResistance calls it with x = 0.
+                Add(new Characteristic(CharacteristicsCode.NONE, CharacteristicsCode.Rz)); 
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.ro_p));
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.c_p));
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.lambda_p));  
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.mu_p));
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.beta_p));
+
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.P));
+            }
+            else
+            {
+                Add(new Characteristic(CharacteristicsCode.T, CharacteristicsCode.lambda));
+            }
+        }
+
+        public double LiquidDensity(double t)
+        {
+            double liquidDensity;
+
+            liquidDensity = InterpValue(CharacteristicsCode.ro, t);
+
+            return liquidDensity;
+        }
+
+        public double GasDensity(double t)
+        {
+            double gasDensity;
+
+            gasDensity = InterpValue(CharacteristicsCode.ro_p, t);
+
+            return gasDensity;
+        }
+        public double LiquidDynamicViscosity(double t)
+        {
+            double liquidDynamicViscosity;
+
+            liquidDynamicViscosity = InterpValue(CharacteristicsCode.mu, t);
+
+            return liquidDynamicViscosity;
+        }
+
+        public double GasDynamicViscosity(double t)
+        {
+            double gasDynamicViscosity;
+
+            gasDynamicViscosity = InterpValue(CharacteristicsCode.mu_p, t);
+
+            return gasDynamicViscosity;
+        }
+
+        public double BoilingTemperature(double p)
+        {
+            double boilingTemperature;
+
+            boilingTemperature = InterpValue(CharacteristicsCode.T, p);
+
+            return boilingTemperature;
+        }
+
+        public double SpecificHeatOfEvaporation(double t)
+        {
+            double specificHeatOfEvaporation;
+
+            specificHeatOfEvaporation = InterpValue(CharacteristicsCode.r, t);
+
+            return specificHeatOfEvaporation;
+        }
+
+        public double SurfaceTensionCoefficient(double t)
+        {
+            double surfaceTensionCoefficient;
+
+            surfaceTensionCoefficient = InterpValue(CharacteristicsCode.sigma, t);
+
+            return surfaceTensionCoefficient;
+        }
+
+        public double FoulingHeatResistance()
+        {
+            // NaN means no Rz characteristic or no data; 0 means no fouling resistance is added.
+            double foulingHeatResistance = InterpValue(CharacteristicsCode.Rz, 0);
+
+            if (double.IsNaN(foulingHeatResistance))
+            {
+                foulingHeatResistance = 0;
+            }
+
+            return foulingHeatResistance;
+        }
+
+        public double LiqidCoefficientOfCubicalExpansion(double t)
+        {
+            double liqidCoefficientOfCubicalExpansion = InterpValue(CharacteristicsCode.beta, t);
+
+            if (double.IsNaN(liqidCoefficientOfCubicalExpansion))
+            {
+                // When no data is present the liquid falls back to 0.001 per degree.
+                liqidCoefficientOfCubicalExpansion = 0.001;
+            }
+
+            return liqidCoefficientOfCubicalExpansion;
+        }
+
+        public double GasCoefficientOfCubicalExpansion(double t)
+        {
+            double gasCoefficientOfCubicalExpansion = InterpValue(CharacteristicsCode.beta_p, t);
+
+            // Ideal-gas estimate 1/T in kelvin, e.g. t = 26.85 °C gives 1/300 ≈ 0.00333. At t == 0
+            // the NaN is returned unchanged.
+            if ((double.IsNaN(gasCoefficientOfCubicalExpansion)) && !(t == 0))
+            {
+                gasCoefficientOfCubicalExpansion = 1 / (t + 273.15);
+            }
+
+            return gasCoefficientOfCubicalExpansion;
+        }
+
+        public double LiquidHeatConductionCoefficient(double t)
+        {
+            double liquidHeatConductionCoefficient;
+
+            liquidHeatConductionCoefficient = InterpValue(CharacteristicsCode.lambda, t);
+
+            return liquidHeatConductionCoefficient;
+        }
+
+        public double GasHeatConductionCoefficient(double t)
+        {
+            double gasHeatConductionCoefficient;
+
+            gasHeatConductionCoefficient = InterpValue(CharacteristicsCode.lambda_p, t);
+
+            return gasHeatConductionCoefficient;
+        }
+
+        public double LiquidSpecificHeat(double t)
+        {
+            double liquidSpecificHeat;
+
+            liquidSpecificHeat = InterpValue(CharacteristicsCode.c, t);
+ 
+            return liquidSpecificHeat;
+        }
+
+        public double GasSpecificHeat(double t)
+        {
+            double gasSpecificHeat;
+
+            gasSpecificHeat = InterpValue(CharacteristicsCode.c_p, t);
+            
+            return gasSpecificHeat;
+        }
+
+        public double BoilingPressure(double t)
+        {
+            double boilingPressure;
+
+            boilingPressure = InterpValue(CharacteristicsCode.P, t);
+
+            return boilingPressure;
+        }
+
+        /// <summary>
+        /// Returns NaN when no characteristic with this code exists or it has no points.
+        /// </summary>
+        public double InterpValue(CharacteristicsCode dependentCharact, double x)
+        {
+            double y = double.NaN;
+
+            foreach (Characteristic ch in this)
+            {
+                if (ch.DependentCharactID == dependentCharact)
+                {
+                    y = ch.InterpValue(x);
+                    break;
+                }
+            }
+
+            return y;
+        }
+
+        public Characteristic GetCharacteristic(CharacteristicsCode dependentCharact)
+        {
+            Characteristic charact = null;
+
+            foreach (Characteristic ch in this)
+            {
+                if (ch.DependentCharactID == dependentCharact)
+                {
+                    charact = ch;
+                    break;
+                }
+            }
+
+            return charact;
+        }
+
+        public override string ToString()
+        {  
+            string str = string.Empty;
+            
+            if (!string.IsNullOrEmpty(_substanceName))
+            {
+                str = _substanceName;
+            }
+            else if(!string.IsNullOrEmpty(_substanceDbName))
+            {
+                str = _substanceDbName;
+            }
+            else
+            {
+                str = "Не задан...";
+            }
+            return str;
+        }
+
+        public bool EditSubstance()
+        {
+            bool retVal;
+
+            SubstanceForm changeSubstanceForm = new SubstanceForm();
+            changeSubstanceForm.StartPosition = FormStartPosition.CenterParent;
+
+            // The form edits a copy so Cancel leaves this instance unchanged; the characteristics
+            // themselves are shared, though.
+            changeSubstanceForm.Substance = new Substance(this);
+
+            DialogResult dr = changeSubstanceForm.ShowDialog();
+
+            if (dr == DialogResult.OK)
+            {
+                _substanceName = changeSubstanceForm.Substance._substanceName;
+                _substanceDbName = changeSubstanceForm.Substance._substanceDbName;
+                _substance_ID = changeSubstanceForm.Substance._substance_ID;
+
+                this.Clear();
+                // Clear then AddRange replaces the set with the edited one; SubstanceType is not
+                // taken from the form.
+                this.AddRange(changeSubstanceForm.Substance);
+
+                retVal = true;
+            }
+            else
+            {
+                retVal = false;
+            }
+
+            return retVal;
+        }
+
+        private static int CompareCharact(Characteristic a, Characteristic b)
+        {
+            if (a.ShowOrder == b.ShowOrder)
+            {
+                return 0;
+            }
+            else {
+                if (a.ShowOrder < b.ShowOrder)
+                {
+                    return -1;
+                }
+                else {
+                    return 1;
+                }
+            }
+        }
+    }
+}
