@@ -1,6 +1,5 @@
 using HeatExchange.PropertyGridUtils;
 using HeatExchange.RichTextBoxUtils;
-using HeatExchange.UnitsAndPhysicalProperties;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
