@@ -40,7 +40,7 @@ namespace MSO.Word
 
         public Word()
         {
-            oWord = Activator.CreateInstance(Type.GetTypeFromProgID(UID));
+            oWord = Microsoft.VisualBasic.Interaction.CreateObject(UID);
         }
 
         private static object GetProperty(object target, string name)
@@ -516,7 +516,7 @@ namespace MSO.Word
         /// </summary>
         public void Dispose()
         {
-            Marshal.ReleaseComObject(oWord);
+            if (Marshal.IsComObject(oWord)) Marshal.ReleaseComObject(oWord);
             GC.GetTotalMemory(true);
         }
 
