@@ -27,12 +27,16 @@ namespace HeatExchange.Forms
             this.ComponentsDataGridView = new System.Windows.Forms.DataGridView();
             this.SubstanceColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FractionColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.CharacteristicsDataGridView = new System.Windows.Forms.DataGridView();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.AddButton = new System.Windows.Forms.Button();
             this.RemoveButton = new System.Windows.Forms.Button();
             this.TableLayoutPanel1.SuspendLayout();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ComponentsDataGridView)).BeginInit();
+            this.groupBox2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CharacteristicsDataGridView)).BeginInit();
             this.tableLayoutPanel2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -44,7 +48,7 @@ namespace HeatExchange.Forms
             this.TableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.TableLayoutPanel1.Controls.Add(this.OK_Button, 0, 0);
             this.TableLayoutPanel1.Controls.Add(this.Cancel_Button, 1, 0);
-            this.TableLayoutPanel1.Location = new System.Drawing.Point(262, 292);
+            this.TableLayoutPanel1.Location = new System.Drawing.Point(430, 450);
             this.TableLayoutPanel1.Name = "TableLayoutPanel1";
             this.TableLayoutPanel1.RowCount = 1;
             this.TableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -85,7 +89,7 @@ namespace HeatExchange.Forms
             // 
             this.MixNameTextBox.Location = new System.Drawing.Point(143, 12);
             this.MixNameTextBox.Name = "MixNameTextBox";
-            this.MixNameTextBox.Size = new System.Drawing.Size(317, 20);
+            this.MixNameTextBox.Size = new System.Drawing.Size(485, 20);
             this.MixNameTextBox.TabIndex = 20;
             // 
             // groupBox1
@@ -93,7 +97,7 @@ namespace HeatExchange.Forms
             this.groupBox1.Controls.Add(this.ComponentsDataGridView);
             this.groupBox1.Location = new System.Drawing.Point(12, 42);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(448, 244);
+            this.groupBox1.Size = new System.Drawing.Size(616, 150);
             this.groupBox1.TabIndex = 30;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Состав смеси";
@@ -111,8 +115,9 @@ namespace HeatExchange.Forms
             this.ComponentsDataGridView.MultiSelect = false;
             this.ComponentsDataGridView.Name = "ComponentsDataGridView";
             this.ComponentsDataGridView.RowHeadersVisible = false;
-            this.ComponentsDataGridView.Size = new System.Drawing.Size(442, 225);
+            this.ComponentsDataGridView.Size = new System.Drawing.Size(610, 131);
             this.ComponentsDataGridView.TabIndex = 40;
+            this.ComponentsDataGridView.SelectionChanged += new System.EventHandler(this.ComponentsDataGridView_SelectionChanged);
             // 
             // SubstanceColumn
             // 
@@ -132,6 +137,29 @@ namespace HeatExchange.Forms
             this.FractionColumn.ValueType = typeof(double);
             this.FractionColumn.Width = 120;
             // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.CharacteristicsDataGridView);
+            this.groupBox2.Location = new System.Drawing.Point(12, 198);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(616, 246);
+            this.groupBox2.TabIndex = 50;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Характеристики компонента";
+            // 
+            // CharacteristicsDataGridView
+            // 
+            this.CharacteristicsDataGridView.AllowUserToAddRows = false;
+            this.CharacteristicsDataGridView.AllowUserToDeleteRows = false;
+            this.CharacteristicsDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.CharacteristicsDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.CharacteristicsDataGridView.Location = new System.Drawing.Point(3, 16);
+            this.CharacteristicsDataGridView.MultiSelect = false;
+            this.CharacteristicsDataGridView.Name = "CharacteristicsDataGridView";
+            this.CharacteristicsDataGridView.RowHeadersVisible = false;
+            this.CharacteristicsDataGridView.Size = new System.Drawing.Size(610, 227);
+            this.CharacteristicsDataGridView.TabIndex = 60;
+            // 
             // tableLayoutPanel2
             // 
             this.tableLayoutPanel2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
@@ -140,7 +168,7 @@ namespace HeatExchange.Forms
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel2.Controls.Add(this.AddButton, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.RemoveButton, 1, 0);
-            this.tableLayoutPanel2.Location = new System.Drawing.Point(12, 292);
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(12, 450);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.RowCount = 1;
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -175,10 +203,11 @@ namespace HeatExchange.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.Cancel_Button;
-            this.ClientSize = new System.Drawing.Size(472, 340);
+            this.ClientSize = new System.Drawing.Size(640, 498);
             this.Controls.Add(this.MixNameLabel);
             this.Controls.Add(this.MixNameTextBox);
             this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.tableLayoutPanel2);
             this.Controls.Add(this.TableLayoutPanel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -192,6 +221,8 @@ namespace HeatExchange.Forms
             this.TableLayoutPanel1.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ComponentsDataGridView)).EndInit();
+            this.groupBox2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.CharacteristicsDataGridView)).EndInit();
             this.tableLayoutPanel2.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -208,6 +239,8 @@ namespace HeatExchange.Forms
         internal System.Windows.Forms.DataGridView ComponentsDataGridView;
         private System.Windows.Forms.DataGridViewTextBoxColumn SubstanceColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn FractionColumn;
+        private System.Windows.Forms.GroupBox groupBox2;
+        internal System.Windows.Forms.DataGridView CharacteristicsDataGridView;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         internal System.Windows.Forms.Button AddButton;
         internal System.Windows.Forms.Button RemoveButton;

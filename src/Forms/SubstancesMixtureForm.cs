@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace HeatExchange.Forms
@@ -24,10 +25,51 @@ namespace HeatExchange.Forms
         private void SubstancesMixtureForm_Load(object sender, EventArgs e)
         {
             MixNameTextBox.Text = _mix.MixName;
+            // The items and their characteristics are shared with the mixture the dialog was opened
+            // for; the dialog works on copies of them, which reach that mixture only on OK.
+            for (int i = 0; i < _mix.Count; i++)
+            {
+                SubstanceMassFraction smf = new SubstanceMassFraction();
+                smf.Substance = new Substance(_mix[i].Substance);
+                for (int j = 0; j < smf.Substance.Count; j++)
+                {
+                    smf.Substance[j] = new Characteristic(smf.Substance[j]);
+                }
+                smf.MassFractionPercentage = _mix[i].MassFractionPercentage;
+                _mix[i] = smf;
+            }
             foreach (SubstanceMassFraction smf in _mix)
             {
                 ComponentsDataGridView.Rows.Add(smf.SubstanceName, smf.MassFractionPercentage);
             }
+        }
+
+        /// <summary>
+        /// Shows the characteristics of the selected component that the mixture's process and phase
+        /// leave visible; "Введенное значение" is typed here.
+        /// </summary>
+        private void ComponentsDataGridView_SelectionChanged(object sender, EventArgs e)
+        {
+            // A BindingList: Mono leaves the columns of a plain List read-only.
+            BindingList<Characteristic> shown = new BindingList<Characteristic>();
+            DataGridViewRow row = ComponentsDataGridView.CurrentRow;
+
+            CharacteristicsDataGridView.EndEdit();
+
+            if (row != null && row.Index < _mix.Count)
+            {
+                Substance s = _mix[row.Index].Substance;
+                s.UseMiscUnit = Properties.Settings.Default.UseMiscUnitsFlag;
+                _mix.SetCharacteristicFilter(s);
+                foreach (Characteristic ch in s)
+                {
+                    if (!ch.DontShow)
+                        shown.Add(ch);
+                }
+            }
+            CharacteristicsDataGridView.DataSource = shown;
+            CharacteristicsDataGridView.Columns["DontShow"].Visible = false;
+            CharacteristicsDataGridView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 
         private void AddButton_Click(object sender, EventArgs e)
@@ -70,9 +112,9 @@ namespace HeatExchange.Forms
 
         private void OK_Button_Click(object sender, EventArgs e)
         {
-            // The fractions are written only here: the items are shared with the mixture the
-            // dialog was opened for, which must stay as it was on Cancel.
+            // The fractions are written only here, into the copies made on load.
             ComponentsDataGridView.EndEdit();
+            CharacteristicsDataGridView.EndEdit();
             for (int i = 0; i < _mix.Count; i++)
             {
                 _mix[i].MassFractionPercentage = Convert.ToDouble(ComponentsDataGridView.Rows[i].Cells[1].Value);

@@ -94,5 +94,29 @@ namespace HeatExchange.Tests
             Assert.Single(mix);
             Assert.Equal(100.0, mix[0].MassFractionPercentage);
         }
+
+        [Fact]
+        public void CondensingSideShowsRNotBetaAndEnteredDensityReachesMixture()
+        {
+            SubstancesMixture mix = new SubstancesMixture();
+            mix.HeatProcess = BasicHeatExchanger.HeatProcesses.Condensation;
+            CharacteristicsCode[] shown = null;
+            PickInView("Вода");
+            WhenOpen<SubstancesMixtureForm>(f =>
+            {
+                f.AddButton.PerformClick();
+                DataGridView grid = f.CharacteristicsDataGridView;
+                shown = grid.Rows.Cast<DataGridViewRow>().Select(r => ((Characteristic)r.DataBoundItem).DependentCharactID).ToArray();
+                int col = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "DependentPointCharactValue").Index;
+                grid.Rows[Array.IndexOf(shown, CharacteristicsCode.ro)].Cells[col].Value = 1100.0;
+                f.OK_Button.PerformClick();
+            });
+
+            Assert.True(mix.EditMixture());
+
+            Assert.Contains(CharacteristicsCode.r, shown);
+            Assert.DoesNotContain(CharacteristicsCode.beta, shown);
+            Assert.Equal(1100.0, mix.InterpValue(CharacteristicsCode.ro, 20));
+        }
     }
 }
