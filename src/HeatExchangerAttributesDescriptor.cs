@@ -925,8 +925,9 @@ namespace HeatExchange
                                         (this as BasicHeatExchanger).CalculationType != BasicHeatExchanger.CalculationTypes.ByHeatTransferCoefficient));
                         break;
 
-                    // The wall thickness is shown only in checking mode. For shell-and-tube it is
-                    // read-only, so the value cannot be typed in.
+                    // The wall thickness is shown outside the coefficient mode; shell-and-tube hides
+                    // it in approximate mode too. For shell-and-tube it is read-only, so the value
+                    // cannot be typed in.
                     case "WallThickness":
                         attrList.Add(new PropertyOrderAttribute(20));
                         switch (GetType().Name)
@@ -960,7 +961,7 @@ namespace HeatExchange
                         }
                         attrList.Add(new BrowsableAttribute(
                             (this as BasicHeatExchanger).CalculationType != BasicHeatExchanger.CalculationTypes.ByHeatTransferCoefficient &&
-                            (this as BasicHeatExchanger).CalculationType != BasicHeatExchanger.CalculationTypes.ApproximateСalculation));
+                            !((this as BasicHeatExchanger).CalculationType == BasicHeatExchanger.CalculationTypes.ApproximateСalculation && string.Equals(GetType().Name, "ShellAndTube"))));
                         break;
 
                     // The annular-tube diameter entries are not filtered by type. Any type whose
@@ -1164,7 +1165,6 @@ namespace HeatExchange
 
                     case "CoilingDiameter":
                         // For both coil and jacket, this is shown outside the coefficient mode.
-                        // The coil version also hides it in the approximate mode.
                         if (string.Equals(GetType().Name, "InternalCoil"))
                         {
                             attrList.Add(new BrowsableAttribute(true));
@@ -1173,8 +1173,7 @@ namespace HeatExchange
                             attrList.Add(new DisplayNameAttribute("Диаметр навивки змеевика, [мм]"));
                             attrList.Add(new DescriptionAttribute("Диаметр навивки змеевика, [мм]"));
                             attrList.Add(new BrowsableAttribute(
-                                (this as BasicHeatExchanger).CalculationType != BasicHeatExchanger.CalculationTypes.ByHeatTransferCoefficient &&
-                                (this as BasicHeatExchanger).CalculationType != BasicHeatExchanger.CalculationTypes.ApproximateСalculation));
+                                (this as BasicHeatExchanger).CalculationType != BasicHeatExchanger.CalculationTypes.ByHeatTransferCoefficient));
                         }
                         else
                             if (string.Equals(GetType().Name, "Jacket"))

@@ -144,12 +144,6 @@ namespace HeatExchange
 					result = false;
 				}
 
-				if (MyUtils.IsNaNOrZero(this.HeatTransferCoefficient))
-				{
-					linesFormatter.AddConcatStringLine(tb, errs, "Не задан коэффициент теплопередачи");
-					result = false;
-				}
-				
 				if (MyUtils.IsNaNOrZero(this._wallThickness))
 				{
 					linesFormatter.AddConcatStringLine(tb, errs, "Не задана толщина пластин");
@@ -162,12 +156,6 @@ namespace HeatExchange
 					result = false;
 				}
 
-				if (MyUtils.IsNaNOrZero(this.HeatTransferCoefficient))
-				{
-					linesFormatter.AddConcatStringLine(tb, errs, "Не задан коэффициент теплопередачи");
-					result = false;
-				}
-				
 				if (MyUtils.IsNaNOrZero(this._wallThickness))
 				{
 					linesFormatter.AddConcatStringLine(tb, errs, "Не задана толщина пластин");

@@ -155,7 +155,7 @@ namespace HeatExchange.Forms
                     TabulationdataBindingSource.ResumeBinding();
                     break;
                 // The select has no filter, so data points of every dependency are fetched. The
-                // grid shows those of the current dependency through the relation.
+                // grid shows those of the current dependency through its filter.
                 case "TABULATIONDATA":
                     // Remove current contents of the Dataset table
                     // and refill the table with the data in the
@@ -478,10 +478,10 @@ namespace HeatExchange.Forms
             SubstancesDataGridView.AllowUserToDeleteRows = false;
 
             //----------------------------------------------------------
-            TabulationsBindingSource.DataSource = SubstancesBindingSource;
-            // Binding to the relation name makes this a detail list. The grid shows only the
-            // dependencies of the current substance and follows the substance grid's position.
-            TabulationsBindingSource.DataMember = "FK_SUBSTANCES_TABULATIONS";
+            // A detail list: the grid shows only the dependencies of the current substance and
+            // follows the substance grid's position (filtered in RefilterDetails, see there).
+            TabulationsBindingSource.DataSource = ds;
+            TabulationsBindingSource.DataMember = "TABULATIONS";
 
             // Связывание данных
             TabulationsDataGridView.DataSource = TabulationsBindingSource;
@@ -560,9 +560,13 @@ namespace HeatExchange.Forms
             TabulationsDataGridView.AllowUserToDeleteRows = false;
 
             //----------------------------------------------------------
-            TabulationdataBindingSource.DataSource = TabulationsBindingSource;
             // Detail list again: only the data points of the current dependency are shown.
-            TabulationdataBindingSource.DataMember = "FK_TABULATIONS_TABULATIONS_DATA";
+            TabulationdataBindingSource.DataSource = ds;
+            TabulationdataBindingSource.DataMember = "TABULATIONDATA";
+            SubstancesBindingSource.CurrentChanged += new EventHandler(RefilterDetails);
+            SubstancesBindingSource.ListChanged += new ListChangedEventHandler(RefilterDetails);
+            TabulationsBindingSource.CurrentChanged += new EventHandler(RefilterDetails);
+            TabulationsBindingSource.ListChanged += new ListChangedEventHandler(RefilterDetails);
 
             // Связывание данных
             TabulationdataDataGridView.DataSource = TabulationdataBindingSource;
@@ -608,6 +612,22 @@ namespace HeatExchange.Forms
             // The first load runs only after relations, constraints and bindings are set. Loaded
             // rows are checked against them, and the grids receive the data once.
             RefreshRecords("SUBSTANCES");
+        }
+
+        /// <summary>
+        /// Filters the detail lists by the keys of the current substance and dependency. Under Mono
+        /// a BindingSource bound to a relation of another relation-bound BindingSource throws when
+        /// that parent list is empty, so the details are the whole tables filtered here, again
+        /// whenever a parent's position or rows (also a key written back after an insert) change.
+        /// </summary>
+        private void RefilterDetails(object sender, EventArgs e)
+        {
+            DataRowView subst = (DataRowView)SubstancesBindingSource.Current;
+            string filter = "SUBSTANCE_ID = " + (subst == null ? "0" : subst["SUBSTANCE_ID"].ToString());
+            if (TabulationsBindingSource.Filter != filter) TabulationsBindingSource.Filter = filter;
+            DataRowView tab = (DataRowView)TabulationsBindingSource.Current;
+            filter = "TABULATION_ID = " + (tab == null ? "0" : tab["TABULATION_ID"].ToString());
+            if (TabulationdataBindingSource.Filter != filter) TabulationdataBindingSource.Filter = filter;
         }
 
         /// <summary>

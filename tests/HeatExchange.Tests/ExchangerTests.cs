@@ -1,0 +1,185 @@
+using System;
+using System.ComponentModel;
+using System.Data.OleDb;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using HeatExchange.Forms;
+using Xunit;
+
+// The tests share MyUtils.DbConnection and make WinForms controls, so they must not run in parallel.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace HeatExchange.Tests
+{
+    public class ExchangerTests
+    {
+        public ExchangerTests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "exch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "HeatTransferProperties.sql"),
+                Path.Combine(dir, "HeatTransferProperties.sql"));
+            MyUtils.DbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\HeatTransferProperties.mdb;");
+        }
+
+        // The first substance of the type whose name starts with the given text, with its curves read.
+        private static Substance Read(int type, string name)
+        {
+            Substance s = new Substance(type);
+            OleDbCommand cmd = new OleDbCommand("SELECT SUBSTANCE_ID, SUBSTANCE_NAME FROM SUBSTANCES WHERE SUBSTANCE_TYPE_ID=?;", MyUtils.DbConnection);
+            cmd.Parameters.Add("SUBSTANCE_TYPE_ID", OleDbType.UnsignedInt);
+            cmd.Parameters["SUBSTANCE_TYPE_ID"].Value = type;
+            MyUtils.DbConnection.Open();
+            OleDbDataReader r = cmd.ExecuteReader();
+            while (s.SubstanceID == 0 && r.Read())
+                if (((string)r["SUBSTANCE_NAME"]).StartsWith(name))
+                {
+                    s.SubstanceID = (int)r["SUBSTANCE_ID"];
+                    s.SubstanceName = (string)r["SUBSTANCE_NAME"];
+                }
+            r.Close();
+            MyUtils.DbConnection.Close();
+            s.ReadCharacteristicsFromDB(MyUtils.DbConnection);
+            return s;
+        }
+
+        // Water on both sides and a steel wall, as the grid's editors set them.
+        private static T WaterAndSteel<T>(T hx) where T : BasicHeatExchanger
+        {
+            hx.Mix1.Add(new SubstanceMassFraction { Substance = Read(1, "Вода"), MassFractionPercentage = 100 });
+            hx.Mix2.Add(new SubstanceMassFraction { Substance = Read(1, "Вода"), MassFractionPercentage = 100 });
+            hx.WallMaterialSubstance = Read(2, "Сталь");
+            return hx;
+        }
+
+        // Расчет > Рассчитать: the exchanger's form calculates into its report box.
+        private static string Calculate(BasicHeatExchanger hx)
+        {
+            using (HeatExchangerForm form = new HeatExchangerForm { HeatExchanger = hx })
+            {
+                form.Calculate();
+                return form.Controls.Find("ResultRichTextBox", true)[0].Text;
+            }
+        }
+
+        // The number after the tab of the report line that starts with the label.
+        private static double Value(string report, string label)
+        {
+            string line = report.Split('\n').First(l => l.StartsWith(label));
+            return double.Parse(line.Substring(line.IndexOf('\t') + 1), CultureInfo.CurrentCulture);
+        }
+
+        [Fact]
+        public void AnnularTubeCoolsWaterWithWater()
+        {
+            AnnularTube hx = WaterAndSteel(new AnnularTube());
+            hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+            hx.InitialTemperature1 = 80; hx.FinalTemperature1 = 40; hx.MassFlow1 = 1000;
+            hx.InitialTemperature2 = 15; hx.MassFlow2 = 1500;
+            hx.InnerTubeInternalDiameter = 25; hx.OuterTubeInternalDiameter = 50; hx.WallThickness = 2;
+
+            string report = Calculate(hx);
+
+            Assert.DoesNotContain("ОШИБКА", report);
+            Assert.InRange(Value(report, "Тепловой поток по продукту, Вт:"), 45000.0, 48000.0);
+            Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 0.5, 20.0);
+        }
+
+        [Fact]
+        public void ShellAndTubeCatalogueUnitIsChecked()
+        {
+            ShellAndTube hx = WaterAndSteel(new ShellAndTube());
+            hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+            hx.InitialTemperature1 = 80; hx.FinalTemperature1 = 40; hx.MassFlow1 = 10000;
+            hx.InitialTemperature2 = 15; hx.MassFlow2 = 15000;
+            hx.ShellAndTubeCharacteristics.ShellAndTubeID = 1;
+
+            string report = Calculate(hx);
+
+            Assert.DoesNotContain("ОШИБКА", report);
+            Assert.Equal(hx.ShellAndTubeCharacteristics.HeatTransferArea, Value(report, "Действительная поверхность теплообмена, м.кв.:"), 3);
+            Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 1.0, 100.0);
+        }
+
+        [Fact]
+        public void PlateHeatsWaterWithWater()
+        {
+            Plate hx = WaterAndSteel(new Plate());
+            hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+            hx.InitialTemperature1 = 80; hx.FinalTemperature1 = 40; hx.MassFlow1 = 5000;
+            hx.InitialTemperature2 = 15; hx.MassFlow2 = 7500;
+            hx.PressureLoss = 0.05; hx.EquivalentDiameter = 8; hx.FlowArea = 0.0011; hx.PlateCount = 40;
+
+            string report = Calculate(hx);
+
+            Assert.DoesNotContain("ОШИБКА", report);
+            Assert.InRange(Value(report, "Требуемая поверхность теплообмена с учетом коррекции, м.кв.:"), 0.5, 50.0);
+        }
+
+        [Fact]
+        public void InternalCoilHeatsAgitatedWater()
+        {
+            InternalCoil hx = WaterAndSteel(new InternalCoil());
+            hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+            hx.InitialTemperature1 = 90; hx.FinalTemperature1 = 70;
+            hx.InitialTemperature2 = 20; hx.FinalTemperature2 = 60; hx.SetHeatFlow = 50000;
+            hx.CoilTubeDiameter = 57; hx.WallThickness = 3; hx.CoilingDiameter = 1000; hx.CoilingStep = 100; hx.RingCount = 10;
+            hx.Power = 2; hx.Volume = 2;
+
+            string report = Calculate(hx);
+
+            Assert.DoesNotContain("ОШИБКА", report);
+            Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 0.1, 20.0);
+        }
+
+        [Fact]
+        public void JacketHeatsAgitatedWaterAndSizesItsInsulation()
+        {
+            Jacket hx = WaterAndSteel(new Jacket());
+            hx.InsulationMaterialSubstance = Read(3, "");
+            hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+            hx.InitialTemperature1 = 90; hx.FinalTemperature1 = 70;
+            hx.InitialTemperature2 = 20; hx.FinalTemperature2 = 60; hx.SetHeatFlow = 30000;
+            hx.CoilTubeDiameter = 76; hx.JacketWallThickness = 4; hx.WallThickness = 8;
+            hx.CoilingDiameter = 1200; hx.CoilingStep = 100; hx.RingCount = 10;
+            hx.Power = 2; hx.Volume = 2;
+
+            string report = Calculate(hx);
+
+            Assert.DoesNotContain("ОШИБКА", report);
+            Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 0.1, 20.0);
+            Assert.InRange(Value(report, "Толщина слоя изоляции, мм:"), 1.0, 500.0);
+        }
+
+        [Fact]
+        public void GridListsPropertiesInTheirOrder()
+        {
+            AnnularTube hx = new AnnularTube();
+
+            string[] names = TypeDescriptor.GetConverter(hx).GetProperties(hx).Cast<PropertyDescriptor>().Select(p => p.Name).ToArray();
+
+            string[] side1 = { "IsProduct1", "IsLiquid1", "Mix1", "InitialTemperature1", "FinalTemperature1", "MassFlow1" };
+            Assert.Equal(side1, names.Where(side1.Contains));
+        }
+
+        [Fact]
+        public void CoilApproximateGridOffersWhatItsCalculationNeeds()
+        {
+            PropertyDescriptorCollection pdc = TypeDescriptor.GetProperties(new InternalCoil());
+
+            Assert.True(pdc["WallThickness"].IsBrowsable);
+            Assert.True(pdc["CoilingDiameter"].IsBrowsable);
+        }
+
+        [Fact]
+        public void EmptyFluidGivesTheReportsErrorLine()
+        {
+            AnnularTube hx = new AnnularTube();
+
+            string report = Calculate(hx);
+
+            Assert.Contains("ОШИБКА: Для продукта не задано вещество/смесь", report);
+        }
+    }
+}
