@@ -8,19 +8,13 @@ using Xunit;
 
 namespace HeatExchange.Tests
 {
-    public class DatabaseTests
+    public class DatabaseTests : FreshDatabase
     {
         private readonly OleDbConnection con;
 
-        // Each test gets a database made anew from the shipped script.
         public DatabaseTests()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "db-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "HeatTransferProperties.sql"),
-                Path.Combine(dir, "HeatTransferProperties.sql"));
-            con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\HeatTransferProperties.mdb;");
-            MyUtils.DbConnection = con;
+            con = MyUtils.DbConnection;
         }
 
         [Fact]

@@ -10,17 +10,8 @@ using Xunit;
 
 namespace HeatExchange.Tests
 {
-    public class EditorDialogTests
+    public class EditorDialogTests : FreshDatabase
     {
-        public EditorDialogTests()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "edlg-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "HeatTransferProperties.sql"),
-                Path.Combine(dir, "HeatTransferProperties.sql"));
-            MyUtils.DbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\HeatTransferProperties.mdb;");
-        }
-
         // Clicks the editor's button; each modal window it opens (dialog or message box) is answered
         // by the next step, in order. Returns the titles of the windows answered.
         private static List<string> Click(Form editor, string navigator, string item, params Action<Form>[] steps)

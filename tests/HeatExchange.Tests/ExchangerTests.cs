@@ -12,17 +12,8 @@ using Xunit;
 
 namespace HeatExchange.Tests
 {
-    public class ExchangerTests
+    public class ExchangerTests : FreshDatabase
     {
-        public ExchangerTests()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "exch-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "HeatTransferProperties.sql"),
-                Path.Combine(dir, "HeatTransferProperties.sql"));
-            MyUtils.DbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\HeatTransferProperties.mdb;");
-        }
-
         // The first substance of the type whose name starts with the given text, with its curves read.
         private static Substance Read(int type, string name)
         {

@@ -10,17 +10,8 @@ using Xunit;
 
 namespace HeatExchange.Tests
 {
-    public class OfficeTests
+    public class OfficeTests : FreshDatabase
     {
-        public OfficeTests()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "office-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "HeatTransferProperties.sql"),
-                Path.Combine(dir, "HeatTransferProperties.sql"));
-            MyUtils.DbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\HeatTransferProperties.mdb;");
-        }
-
         // The control of the given type that a stand-in's window, still open after the export, shows.
         private static T Shown<T>() where T : Control
         {

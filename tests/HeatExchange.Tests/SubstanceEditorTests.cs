@@ -9,17 +9,8 @@ using Xunit;
 
 namespace HeatExchange.Tests
 {
-    public class SubstanceEditorTests
+    public class SubstanceEditorTests : FreshDatabase
     {
-        public SubstanceEditorTests()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "subed-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "HeatTransferProperties.sql"),
-                Path.Combine(dir, "HeatTransferProperties.sql"));
-            MyUtils.DbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + "\\HeatTransferProperties.mdb;");
-        }
-
         // Runs the action once a form of type T is open (as a user would act on a dialog).
         private static void WhenOpen<T>(Action<T> action) where T : Form
         {
