@@ -573,13 +573,18 @@ namespace HeatExchange.Forms
             tspLeft.Dock = DockStyle.Left;
             tspRight.Dock = DockStyle.Right;
 
-            tspTop.Join(MainFormStandartToolStrip);
+            // Under Mono the strip is shown only when it joins a panel that already has its window,
+            // and from the top of the form.
             this.Controls.Add(tspTop);
+            MainFormStandartToolStrip.SendToBack();
+            tspTop.Join(MainFormStandartToolStrip);
             this.Controls.Add(tspBottom);
             this.Controls.Add(tspLeft);
             this.Controls.Add(tspRight);
             MainFormMenuStrip.Dock = DockStyle.Top;
             this.Controls.Add(MainFormMenuStrip);
+            // Adding it again sends it to the back on Windows, not under Mono.
+            MainFormMenuStrip.SendToBack();
 
             this.LoadPreferences();
         }
