@@ -276,9 +276,9 @@ namespace HeatExchange
 			linesFormatter.AddHeatFlow(tb, "Тепловой поток по продукту", this.HeatLoadByProduct(), this.UseMiscUnit);
 			linesFormatter.AddVarValueLine(tb, "Требуемая поверхность теплообмена, м.кв.:", this.RequiredHeatTransferArea());
 			linesFormatter.AddVarValueLine(tb, "Коррекция средней разности температур:", this.EpsilonDeltaT());
-			// The area is multiplied by the correction factor. With the factor limited to 0.5..1,
-			// the printed corrected area is never larger than the uncorrected one.
-			linesFormatter.AddVarValueLine(tb, "Требуемая поверхность теплообмена с учетом коррекции, м.кв.:", this.RequiredHeatTransferArea() * this.EpsilonDeltaT());
+			// The area is divided by the correction factor, because RequiredHeatTransferArea is
+			// based on the uncorrected mean temperature difference.
+			linesFormatter.AddVarValueLine(tb, "Требуемая поверхность теплообмена с учетом коррекции, м.кв.:", this.RequiredHeatTransferArea() / this.EpsilonDeltaT());
 
 		}
 

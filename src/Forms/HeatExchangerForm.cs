@@ -67,6 +67,8 @@ namespace HeatExchange.Forms
             f.Header2Font = Properties.Settings.Default.Header2Font;
             f.Header3Font = Properties.Settings.Default.Header3Font;
             f.TextFont = Properties.Settings.Default.TextFont;
+            // Under Mono clearing the report with a selection in it throws (the selection's old lines are gone); collapse it first.
+            ResultRichTextBox.Select(0, 0);
             // The report is written straight into ResultRichTextBox, using the header and text
             // fonts taken from the user settings just above.
             _heatExchanger.Calculation(ResultRichTextBox, f);
@@ -210,6 +212,8 @@ namespace HeatExchange.Forms
         }
         public void ClearResults()
         {
+            // Under Mono clearing the report with a selection in it throws (the selection's old lines are gone); collapse it first.
+            ResultRichTextBox.Select(0, 0);
             ResultRichTextBox.Clear();
         }
         private void HeatExchangerForm_Shown(object sender, EventArgs e)
@@ -305,7 +309,16 @@ namespace HeatExchange.Forms
 
         private void popupPaste_Click(object sender, EventArgs e)
         {
-            ResultRichTextBox.Paste();
+            // Mono pastes the text, then throws placing the caret where the paste ends just before an
+            // empty line (as at the report's end), leaving the selection broken; set the caret again there.
+            try
+            {
+                ResultRichTextBox.Paste();
+            }
+            catch (NullReferenceException)
+            {
+                ResultRichTextBox.Select(ResultRichTextBox.SelectionStart, 0);
+            }
         }
 
         private void HeatExchangerPropertyGrid_Click(object sender, EventArgs e)

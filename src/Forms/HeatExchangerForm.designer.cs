@@ -97,6 +97,7 @@ namespace HeatExchange.Forms
             // 
             // ResultRichTextBox
             // 
+            this.ResultRichTextBox.ContextMenuStrip = this.contextMenuStripRichTextBox;
             this.ResultRichTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ResultRichTextBox.Location = new System.Drawing.Point(296, 3);
             this.ResultRichTextBox.Name = "ResultRichTextBox";

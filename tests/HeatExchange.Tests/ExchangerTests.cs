@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using HeatExchange.Forms;
 using Xunit;
 
@@ -61,16 +62,21 @@ namespace HeatExchange.Tests
             return double.Parse(line.Substring(line.IndexOf('\t') + 1), CultureInfo.CurrentCulture);
         }
 
-        [Fact]
-        public void AnnularTubeCoolsWaterWithWater()
+        // An annular tube cooling water with water, checked.
+        private static AnnularTube AnnularTubeWaterToWater()
         {
             AnnularTube hx = WaterAndSteel(new AnnularTube());
             hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
             hx.InitialTemperature1 = 80; hx.FinalTemperature1 = 40; hx.MassFlow1 = 1000;
             hx.InitialTemperature2 = 15; hx.MassFlow2 = 1500;
             hx.InnerTubeInternalDiameter = 25; hx.OuterTubeInternalDiameter = 50; hx.WallThickness = 2;
+            return hx;
+        }
 
-            string report = Calculate(hx);
+        [Fact]
+        public void AnnularTubeCoolsWaterWithWater()
+        {
+            string report = Calculate(AnnularTubeWaterToWater());
 
             Assert.DoesNotContain("ОШИБКА", report);
             Assert.InRange(Value(report, "Тепловой поток по продукту, Вт:"), 45000.0, 48000.0);
@@ -105,7 +111,10 @@ namespace HeatExchange.Tests
             string report = Calculate(hx);
 
             Assert.DoesNotContain("ОШИБКА", report);
-            Assert.InRange(Value(report, "Требуемая поверхность теплообмена с учетом коррекции, м.кв.:"), 0.5, 50.0);
+            // The correction factor lowers the mean temperature difference, so it raises the required area.
+            double area = Value(report, "Требуемая поверхность теплообмена, м.кв.:"), factor = Value(report, "Коррекция средней разности температур:");
+            Assert.InRange(factor, 0.5, 0.99);
+            Assert.InRange(Value(report, "Требуемая поверхность теплообмена с учетом коррекции, м.кв.:"), area / factor * 0.995, area / factor * 1.005);
         }
 
         [Fact]
@@ -171,6 +180,41 @@ namespace HeatExchange.Tests
             string report = Calculate(hx);
 
             Assert.Contains("ОШИБКА: Для продукта не задано вещество/смесь", report);
+        }
+
+        // The report's right-click menu copies and pastes; a selected report can be recalculated and cleared.
+        [Fact]
+        public void ReportPaneCopiesPastesAndClearsASelection()
+        {
+            using (HeatExchangerForm form = new HeatExchangerForm { HeatExchanger = AnnularTubeWaterToWater() })
+            {
+                form.Show();
+                form.Calculate();
+                RichTextBox report = (RichTextBox)form.Controls.Find("ResultRichTextBox", true)[0];
+                ContextMenuStrip menu = report.ContextMenuStrip;
+
+                // The last line's value (Mono's RTF garbles copied Cyrillic) is pasted at that line's end,
+                // just before the report's closing empty line.
+                int start = report.Text.LastIndexOf('\t') + 1, end = report.TextLength - 1;
+                report.Select(start, end - start);
+                string copied = report.SelectedText;
+                menu.Show(report, System.Drawing.Point.Empty);
+                Assert.True(menu.Items["popupCopy"].Enabled);
+                menu.Items["popupCopy"].PerformClick();
+                report.Select(end, 0);
+                menu.Show(report, System.Drawing.Point.Empty);
+                menu.Items["popupPaste"].PerformClick();
+                Assert.EndsWith(copied + copied + "\n", report.Text);
+
+                report.Select(0, report.TextLength);
+                form.Calculate();
+                Assert.Contains("Требуемая поверхность теплообмена", report.Text);
+                report.Select(0, report.TextLength);
+                report.ScrollToCaret();
+                form.ClearResults();
+
+                Assert.Equal("", report.Text);
+            }
         }
     }
 }
