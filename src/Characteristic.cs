@@ -182,10 +182,11 @@ namespace HeatExchange
                 else
                     Value = ConvertToMisc(_dataSeries.InterpFunction(25.0));
                 // Magnitudes from 0.001 up are shown with three decimals, so 12.3456 becomes
-                // "12.346". Smaller values get six decimals, and the rest use exponent form.
+                // "12.346". Magnitudes from 0.000001 up get six decimals, and the rest use
+                // exponent form.
                 if (((Value >= 0.001) | (Value <= -0.001)))
                     strValue = String.Format("{0:0.000}", Value);
-                else if (((Value >= 0.00001) | (Value <= -0.000001)))
+                else if (((Value >= 0.000001) | (Value <= -0.000001)))
                     strValue = String.Format("{0:0.000000}", Value);
                 else if (Value == 0.0)
                     strValue = String.Format("0.000\n");
@@ -397,100 +398,107 @@ namespace HeatExchange
             if (CloseConnectionAfter)
                 DbConnection.Open();
 
-            // This is called while the connection is already open here, so the nested call sees it
-            // as open and does not close it itself.
-            ReadCharactPropertiesFromDB(DbConnection);
-
-            strQuery.Append("SELECT TABULATIONS.TABULATION_ID ");
-            strQuery.Append("FROM (SUBSTANCES INNER JOIN TABULATIONS ON SUBSTANCES.SUBSTANCE_ID = TABULATIONS.SUBSTANCE_ID) INNER JOIN TABULATIONDATA ON TABULATIONS.TABULATION_ID = TABULATIONDATA.TABULATION_ID ");
-            // The parameters are added in the same order as the question marks: substance,
-            // abscissa, ordinate.
-            strQuery.Append("WHERE (((SUBSTANCES.SUBSTANCE_ID) = ?) And ((TABULATIONS.ABSCISSA_ID) = ?) And ((TABULATIONS.ORDINATE_ID) = ?)) ");
-            ExecComm = new OleDbCommand(strQuery.ToString(), DbConnection);
-            ExecComm.Parameters.Add("SUBSTANCE_ID", OleDbType.UnsignedInt);
-            ExecComm.Parameters.Add("ABSCISSA_ID", OleDbType.UnsignedInt);
-            ExecComm.Parameters.Add("ORDINATE_ID", OleDbType.UnsignedInt);
-            ExecComm.Parameters["SUBSTANCE_ID"].Value = SubstanceID;
-            ExecComm.Parameters["ABSCISSA_ID"].Value = DetermCharactID;
-            ExecComm.Parameters["ORDINATE_ID"].Value = DependCharactID;
-            // The inner join with TABULATIONDATA only finds tabulations that have at least one
-            // point. ExecuteScalar takes the first matching row. When nothing matches it returns
-            // null, which Convert.ToInt32 turns into 0, so the later queries then run for
-            // tabulation 0.
-            CurrentTabulationID = Convert.ToInt32(ExecComm.ExecuteScalar());
-
-            //получить информацию о количестве точек в таблице
-            //определить максимальные и миниимальные значения
-            strQuery.Remove(0, strQuery.Length);
-            strQuery.Append("SELECT Min(TABULATIONDATA.TABULATION_DATA_X) AS MIN_X, Max(TABULATIONDATA.TABULATION_DATA_X) AS MAX_X, ");
-            strQuery.Append("Min(TABULATIONDATA.TABULATION_DATA_Y) AS MIN_Y, Max(TABULATIONDATA.TABULATION_DATA_Y) AS MAX_Y, ");
-            strQuery.Append("Count(TABULATIONDATA.TABULATION_DATA_ID) AS TABULATION_COUNT ");
-            strQuery.Append("FROM TABULATIONDATA WHERE (((TABULATIONDATA.TABULATION_ID)=?))");
-            ExecComm = new OleDbCommand(strQuery.ToString(), DbConnection);
-            ExecComm.Parameters.Add("TABULATION_ID", OleDbType.UnsignedInt);
-            ExecComm.Parameters["TABULATION_ID"].Value = CurrentTabulationID;
-            readerOfData = ExecComm.ExecuteReader();
-            NumberOfTabPoints = 0;
-            while (readerOfData.Read())
+            try
             {
-                // With zero points the aggregates are NULL and cannot be converted. The bounds are
-                // set to NaN instead, which marks them as unknown.
-                NumberOfTabPoints = Convert.ToInt32(readerOfData["TABULATION_COUNT"]);
-                if (NumberOfTabPoints != 0)
+                // This is called while the connection is already open here, so the nested call sees it
+                // as open and does not close it itself.
+                ReadCharactPropertiesFromDB(DbConnection);
+
+                strQuery.Append("SELECT TABULATIONS.TABULATION_ID ");
+                strQuery.Append("FROM (SUBSTANCES INNER JOIN TABULATIONS ON SUBSTANCES.SUBSTANCE_ID = TABULATIONS.SUBSTANCE_ID) INNER JOIN TABULATIONDATA ON TABULATIONS.TABULATION_ID = TABULATIONDATA.TABULATION_ID ");
+                // The parameters are added in the same order as the question marks: substance,
+                // abscissa, ordinate.
+                strQuery.Append("WHERE (((SUBSTANCES.SUBSTANCE_ID) = ?) And ((TABULATIONS.ABSCISSA_ID) = ?) And ((TABULATIONS.ORDINATE_ID) = ?)) ");
+                ExecComm = new OleDbCommand(strQuery.ToString(), DbConnection);
+                ExecComm.Parameters.Add("SUBSTANCE_ID", OleDbType.UnsignedInt);
+                ExecComm.Parameters.Add("ABSCISSA_ID", OleDbType.UnsignedInt);
+                ExecComm.Parameters.Add("ORDINATE_ID", OleDbType.UnsignedInt);
+                ExecComm.Parameters["SUBSTANCE_ID"].Value = SubstanceID;
+                ExecComm.Parameters["ABSCISSA_ID"].Value = DetermCharactID;
+                ExecComm.Parameters["ORDINATE_ID"].Value = DependCharactID;
+                // The inner join with TABULATIONDATA only finds tabulations that have at least one
+                // point. ExecuteScalar takes the first matching row. When nothing matches it returns
+                // null, which Convert.ToInt32 turns into 0, so the later queries then run for
+                // tabulation 0.
+                CurrentTabulationID = Convert.ToInt32(ExecComm.ExecuteScalar());
+
+                //получить информацию о количестве точек в таблице
+                //определить максимальные и миниимальные значения
+                strQuery.Remove(0, strQuery.Length);
+                strQuery.Append("SELECT Min(TABULATIONDATA.TABULATION_DATA_X) AS MIN_X, Max(TABULATIONDATA.TABULATION_DATA_X) AS MAX_X, ");
+                strQuery.Append("Min(TABULATIONDATA.TABULATION_DATA_Y) AS MIN_Y, Max(TABULATIONDATA.TABULATION_DATA_Y) AS MAX_Y, ");
+                strQuery.Append("Count(TABULATIONDATA.TABULATION_DATA_ID) AS TABULATION_COUNT ");
+                strQuery.Append("FROM TABULATIONDATA WHERE (((TABULATIONDATA.TABULATION_ID)=?))");
+                ExecComm = new OleDbCommand(strQuery.ToString(), DbConnection);
+                ExecComm.Parameters.Add("TABULATION_ID", OleDbType.UnsignedInt);
+                ExecComm.Parameters["TABULATION_ID"].Value = CurrentTabulationID;
+                readerOfData = ExecComm.ExecuteReader();
+                NumberOfTabPoints = 0;
+                while (readerOfData.Read())
                 {
-                    TabMinValueX = Convert.ToDouble(readerOfData["MIN_X"]);
-                    TabMaxValueX = Convert.ToDouble(readerOfData["MAX_X"]);
-                    TabMinValueY = Convert.ToDouble(readerOfData["MIN_Y"]);
-                    TabMaxValueY = Convert.ToDouble(readerOfData["MAX_Y"]);
+                    // With zero points the aggregates are NULL and cannot be converted. The bounds are
+                    // set to NaN instead, which marks them as unknown.
+                    NumberOfTabPoints = Convert.ToInt32(readerOfData["TABULATION_COUNT"]);
+                    if (NumberOfTabPoints != 0)
+                    {
+                        TabMinValueX = Convert.ToDouble(readerOfData["MIN_X"]);
+                        TabMaxValueX = Convert.ToDouble(readerOfData["MAX_X"]);
+                        TabMinValueY = Convert.ToDouble(readerOfData["MIN_Y"]);
+                        TabMaxValueY = Convert.ToDouble(readerOfData["MAX_Y"]);
+                    }
+                    else
+                    {
+                        TabMinValueX = double.NaN;
+                        TabMaxValueX = double.NaN;
+                        TabMinValueY = double.NaN;
+                        TabMaxValueY = double.NaN;
+                    }
                 }
-                else
+                readerOfData.Close();
+
+                // The series is not serialized, so it is null after deserialization and has to be
+                // recreated here before it is filled.
+                if (_dataSeries == null)
+                    _dataSeries = new DataSeries(); 
+                // The arrays are sized from the count query before the points are read. The index in
+                // the loop below relies on that count matching the rows returned.
+                _dataSeries.AllocateArrays(NumberOfTabPoints);
+                // Min and Max of Y are the range of the dependent characteristic, and Min and Max of X
+                // are the range of the determining one. All four are in base units as stored in the
+                // database.
+                _minValue = TabMinValueY;
+                _maxValue = TabMaxValueY;
+                _leftBound = TabMinValueX;
+                _rightBound = TabMaxValueX;
+
+                //Считывание точек таблиц
+                strQuery.Remove(0, strQuery.Length);
+                strQuery.Append("SELECT TABULATIONDATA.TABULATION_ID, TABULATIONDATA.TABULATION_DATA_X, TABULATIONDATA.TABULATION_DATA_Y ");
+                strQuery.Append("FROM TABULATIONDATA ");
+                strQuery.Append("WHERE (((TABULATIONDATA.TABULATION_ID)=?)) ");
+                // The ORDER BY makes index 0 the smallest X and the last index the largest X. The edge
+                // values assigned below depend on this order.
+                strQuery.Append("ORDER BY TABULATIONDATA.TABULATION_DATA_X;");
+                ExecComm = new OleDbCommand(strQuery.ToString(), DbConnection);
+                ExecComm.Parameters.Add("TABULATION_ID", OleDbType.UnsignedInt);
+                ExecComm.Parameters["TABULATION_ID"].Value = CurrentTabulationID;
+                readerOfData = ExecComm.ExecuteReader();
+                IndexOfTabRecord = 0;
+                while (readerOfData.Read())
                 {
-                    TabMinValueX = double.NaN;
-                    TabMaxValueX = double.NaN;
-                    TabMinValueY = double.NaN;
-                    TabMaxValueY = double.NaN;
+                    _dataSeries.SetData(IndexOfTabRecord, 
+                        Convert.ToDouble(readerOfData["TABULATION_DATA_X"]), 
+                        Convert.ToDouble(readerOfData["TABULATION_DATA_Y"]));
+                    IndexOfTabRecord++;
                 }
+                readerOfData.Close();
             }
-            readerOfData.Close();
-
-            // The series is not serialized, so it is null after deserialization and has to be
-            // recreated here before it is filled.
-            if (_dataSeries == null)
-                _dataSeries = new DataSeries(); 
-            // The arrays are sized from the count query before the points are read. The index in
-            // the loop below relies on that count matching the rows returned.
-            _dataSeries.AllocateArrays(NumberOfTabPoints);
-            // Min and Max of Y are the range of the dependent characteristic, and Min and Max of X
-            // are the range of the determining one. All four are in base units as stored in the
-            // database.
-            _minValue = TabMinValueY;
-            _maxValue = TabMaxValueY;
-            _leftBound = TabMinValueX;
-            _rightBound = TabMaxValueX;
-
-            //Считывание точек таблиц
-            strQuery.Remove(0, strQuery.Length);
-            strQuery.Append("SELECT TABULATIONDATA.TABULATION_ID, TABULATIONDATA.TABULATION_DATA_X, TABULATIONDATA.TABULATION_DATA_Y ");
-            strQuery.Append("FROM TABULATIONDATA ");
-            strQuery.Append("WHERE (((TABULATIONDATA.TABULATION_ID)=?)) ");
-            // The ORDER BY makes index 0 the smallest X and the last index the largest X. The edge
-            // values assigned below depend on this order.
-            strQuery.Append("ORDER BY TABULATIONDATA.TABULATION_DATA_X;");
-            ExecComm = new OleDbCommand(strQuery.ToString(), DbConnection);
-            ExecComm.Parameters.Add("TABULATION_ID", OleDbType.UnsignedInt);
-            ExecComm.Parameters["TABULATION_ID"].Value = CurrentTabulationID;
-            readerOfData = ExecComm.ExecuteReader();
-            IndexOfTabRecord = 0;
-            while (readerOfData.Read())
+            finally
             {
-                _dataSeries.SetData(IndexOfTabRecord, 
-                    Convert.ToDouble(readerOfData["TABULATION_DATA_X"]), 
-                    Convert.ToDouble(readerOfData["TABULATION_DATA_Y"]));
-                IndexOfTabRecord++;
+                // Closed here too when a query or conversion throws.
+                if (CloseConnectionAfter)
+                    DbConnection.Close();
             }
-            readerOfData.Close();
-            if (CloseConnectionAfter)
-                DbConnection.Close();
 
             // The first and last Y in ascending X become the values used outside the table. An
             // empty table gives NaN.

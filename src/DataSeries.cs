@@ -57,6 +57,8 @@ public class DataSeries
         _x = orgDataSeries._x == null ? null : (double[])orgDataSeries._x.Clone();
         _y = orgDataSeries._y == null ? null : (double[])orgDataSeries._y.Clone();
         _c = orgDataSeries._c == null ? null : (double[])orgDataSeries._c.Clone();
+        _beforeFunctionValue = orgDataSeries._beforeFunctionValue;
+        _afterFunctionValue = orgDataSeries._afterFunctionValue;
     }
 
     /// <summary>

@@ -66,20 +66,27 @@ public class MyUtils
         // Opens the connection when it was closed.
         if (wasClosed)
             DbConnection.Open();
-        // An exception here or while reading skips both closes, leaving the reader and a
-        // just-opened connection open.
-        dr = cmd.ExecuteReader();
-        // With duplicate ids the last row read wins.
-        while (dr.Read())
+        // The closes are in finally, so an exception here or while reading still closes the
+        // reader and a just-opened connection.
+        try
         {
-            // A DBNull name converts to an empty string.
-            SubstanceName = Convert.ToString(dr["SUBSTANCE_NAME"]);
+            dr = cmd.ExecuteReader();
+            // With duplicate ids the last row read wins.
+            while (dr.Read())
+            {
+                // A DBNull name converts to an empty string.
+                SubstanceName = Convert.ToString(dr["SUBSTANCE_NAME"]);
+            }
         }
-        // Closes the reader before the connection.
-        dr.Close();
-        // Closes only a connection this method opened.
-        if (wasClosed)
-            DbConnection.Close();
+        finally
+        {
+            // Closes the reader before the connection.
+            if (dr != null)
+                dr.Close();
+            // Closes only a connection this method opened.
+            if (wasClosed)
+                DbConnection.Close();
+        }
         // Returns the found name or "-".
         return SubstanceName;
     }
@@ -115,19 +122,26 @@ public class MyUtils
         // Opens the connection when it was closed.
         if (wasClosed)
             DbConnection.Open();
-        // An exception leaves the reader and any just-opened connection open.
-        dr = cmd.ExecuteReader();
-        // With duplicate ids the last row read wins.
-        while (dr.Read())
+        // On an exception the finally still closes the reader and any just-opened connection.
+        try
         {
-            // A DBNull name converts to an empty string.
-            unitname = Convert.ToString(dr["UNIT_NAME"]);
+            dr = cmd.ExecuteReader();
+            // With duplicate ids the last row read wins.
+            while (dr.Read())
+            {
+                // A DBNull name converts to an empty string.
+                unitname = Convert.ToString(dr["UNIT_NAME"]);
+            }
         }
-        // Closes the reader before the connection.
-        dr.Close();
-        // Closes only a connection this method opened.
-        if (wasClosed)
-            DbConnection.Close();
+        finally
+        {
+            // Closes the reader before the connection.
+            if (dr != null)
+                dr.Close();
+            // Closes only a connection this method opened.
+            if (wasClosed)
+                DbConnection.Close();
+        }
         // Returns the found name or "-".
         return unitname;
     }

@@ -126,22 +126,34 @@ namespace HeatExchange
             // holding it open keeps it open.
             bool isIDB_Closed = DbConnection.State == ConnectionState.Closed;
             if (isIDB_Closed) { DbConnection.Open(); }
-            foreach (Characteristic ch in this)
+            try
             {
-                ch.ReadDataSeriesFromDB(DbConnection, _substance_ID);
+                foreach (Characteristic ch in this)
+                {
+                    ch.ReadDataSeriesFromDB(DbConnection, _substance_ID);
+                }
             }
-            if (isIDB_Closed) { DbConnection.Close(); }
+            finally
+            {
+                if (isIDB_Closed) { DbConnection.Close(); }
+            }
         }
 
         public void ReadCharactPropertiesFromDB(OleDbConnection DbConnection)
         {
             bool isIDB_Closed = DbConnection.State == ConnectionState.Closed;
             if (isIDB_Closed) { DbConnection.Open(); }
-            foreach (Characteristic ch in this)
+            try
             {
-                ch.ReadCharactPropertiesFromDB(DbConnection);
+                foreach (Characteristic ch in this)
+                {
+                    ch.ReadCharactPropertiesFromDB(DbConnection);
+                }
             }
-            if (isIDB_Closed) { DbConnection.Close(); }
+            finally
+            {
+                if (isIDB_Closed) { DbConnection.Close(); }
+            }
         }
 
         public void SetCharacteristicDontShowFlag(CharacteristicsCode dependentCharact, bool dontShowFlag)
@@ -304,9 +316,9 @@ namespace HeatExchange
         {
             double gasCoefficientOfCubicalExpansion = InterpValue(CharacteristicsCode.beta_p, t);
 
-            // Ideal-gas estimate 1/T in kelvin, e.g. t = 26.85 °C gives 1/300 ≈ 0.00333. At t == 0
-            // the NaN is returned unchanged.
-            if ((double.IsNaN(gasCoefficientOfCubicalExpansion)) && !(t == 0))
+            // Ideal-gas estimate 1/T in kelvin, e.g. t = 26.85 °C gives 1/300 ≈ 0.00333. At absolute
+            // zero, t == -273.15, the NaN is returned unchanged.
+            if ((double.IsNaN(gasCoefficientOfCubicalExpansion)) && !(t == -273.15))
             {
                 gasCoefficientOfCubicalExpansion = 1 / (t + 273.15);
             }
@@ -443,6 +455,7 @@ namespace HeatExchange
             {
                 retVal = false;
             }
+            changeSubstanceForm.Dispose();
 
             return retVal;
         }

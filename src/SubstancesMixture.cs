@@ -329,6 +329,7 @@ namespace HeatExchange
             }
             else
                 isOK = false;
+            frmSubMix.Dispose();
 
             return isOK;
         }
