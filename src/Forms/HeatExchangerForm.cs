@@ -32,7 +32,8 @@ namespace HeatExchange.Forms
             InitializeComponent();
             // Edits made in the substance mix collection editor reach this form through this
             // static event rather than through the grid's own PropertyValueChanged. The handler
-            // marks the data as changed and redraws the grid.
+            // marks the data as changed and redraws the grid. Dispose removes it again, so the
+            // static event does not keep a closed form alive.
             SubstancesMixCollectionEditor.MyPropertyValueChanged += new SubstancesMixCollectionEditor.MyPropertyValueChangedEventHandler(MyCollectionEditor_MyPropertyValueChanged);
         }
         #endregion
@@ -57,23 +58,28 @@ namespace HeatExchange.Forms
         {
             // The connection is held open only for the length of one calculation. The cursor and
             // the connection are restored in the reverse order they were taken, after the report
-            // is written.
+            // is written or the calculation fails.
             MyUtils.DbConnection.Open();
             Cursor cur = this.Cursor;
             this.Cursor = Cursors.WaitCursor;
-
-            LinesFormatter f = new LinesFormatter();
-            f.Header1Font = Properties.Settings.Default.Header1Font;
-            f.Header2Font = Properties.Settings.Default.Header2Font;
-            f.Header3Font = Properties.Settings.Default.Header3Font;
-            f.TextFont = Properties.Settings.Default.TextFont;
-            // Under Mono clearing the report with a selection in it throws (the selection's old lines are gone); collapse it first.
-            ResultRichTextBox.Select(0, 0);
-            // The report is written straight into ResultRichTextBox, using the header and text
-            // fonts taken from the user settings just above.
-            _heatExchanger.Calculation(ResultRichTextBox, f);
-            this.Cursor = cur;
-            MyUtils.DbConnection.Close();
+            try
+            {
+                LinesFormatter f = new LinesFormatter();
+                f.Header1Font = Properties.Settings.Default.Header1Font;
+                f.Header2Font = Properties.Settings.Default.Header2Font;
+                f.Header3Font = Properties.Settings.Default.Header3Font;
+                f.TextFont = Properties.Settings.Default.TextFont;
+                // Under Mono clearing the report with a selection in it throws (the selection's old lines are gone); collapse it first.
+                ResultRichTextBox.Select(0, 0);
+                // The report is written straight into ResultRichTextBox, using the header and text
+                // fonts taken from the user settings just above.
+                _heatExchanger.Calculation(ResultRichTextBox, f);
+            }
+            finally
+            {
+                this.Cursor = cur;
+                MyUtils.DbConnection.Close();
+            }
         }
         /// <summary>
         /// Saving is disabled, so this always returns false whatever InNewFile is. It still clears

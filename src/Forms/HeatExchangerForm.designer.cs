@@ -14,6 +14,7 @@ namespace HeatExchange.Forms
         {
             if (disposing)
             {
+                HeatExchange.PropertyGridUtils.SubstancesMixCollectionEditor.MyPropertyValueChanged -= new HeatExchange.PropertyGridUtils.SubstancesMixCollectionEditor.MyPropertyValueChangedEventHandler(this.MyCollectionEditor_MyPropertyValueChanged);
                 if (components != null)
                 {
                     components.Dispose();

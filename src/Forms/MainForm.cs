@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
@@ -617,6 +618,7 @@ namespace HeatExchange.Forms
             HeatExchangerForm document = null;
             Stream myStream;
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new CalculationBinder();
 
             ofd.Filter = "Расчеты теплообменников (*.he)|*.he|Все файлы (*.*)|*.*";
             ofd.FilterIndex = 1;
@@ -629,8 +631,21 @@ namespace HeatExchange.Forms
                 document.DocFileName = ofd.FileName;
 
                 myStream = File.Open(document.DocFileName, FileMode.Open);
-                heat_exchanger = bf.Deserialize(myStream) as BasicHeatExchanger;
-                myStream.Close();
+                try
+                {
+                    heat_exchanger = bf.Deserialize(myStream) as BasicHeatExchanger;
+                }
+                catch (SerializationException exc)
+                {
+                    // Not a calculation file, or one holding a type other than the program's own.
+                    MessageBox.Show(exc.Message, "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    document.Dispose();
+                    return;
+                }
+                finally
+                {
+                    myStream.Close();
+                }
 
                 document.HeatExchanger = heat_exchanger;
 
@@ -861,5 +876,20 @@ namespace HeatExchange.Forms
             document.Show();
         }
         #endregion
+
+        /// <summary>
+        /// A calculation file holds the exchanger and what it is made of, all types of the program
+        /// itself; any other type in a file is refused before an object of it is made.
+        /// </summary>
+        private class CalculationBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Assembly program = typeof(BasicHeatExchanger).Assembly;
+                if (new AssemblyName(assemblyName).Name != program.GetName().Name)
+                    throw new SerializationException("Файл не является расчетом теплообменника: в нем есть " + typeName);
+                return program.GetType(typeName);
+            }
+        }
     }
 }

@@ -52,7 +52,7 @@ namespace HeatExchange.Forms
             daShellAndTube.DeleteCommand = bldrCommandBuilder.GetDeleteCommand();
             daShellAndTube.DeleteCommand.UpdatedRowSource = UpdateRowSource.Both;
             daShellAndTube.UpdateCommand = bldrCommandBuilder.GetUpdateCommand();
-            daShellAndTube.DeleteCommand.UpdatedRowSource = UpdateRowSource.Both;
+            daShellAndTube.UpdateCommand.UpdatedRowSource = UpdateRowSource.Both;
             sb.Remove(0, sb.Length);
             sb.Append("SELECT * ");
             sb.Append("FROM SHELLANDTUBE ");
@@ -374,6 +374,7 @@ namespace HeatExchange.Forms
                     ShellAndTubeBindingSource.CancelEdit();
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -390,7 +391,6 @@ namespace HeatExchange.Forms
             {
                 DataRow dataRow = row.Row;
                 dlg.dbCon = dbCon;
-                dlg.Text = "Редактирование характеристик теплообменника";
                 dlg.TypeTextBox.Text = (String)dataRow["TYPE"];
                 dlg.HeatTransferAreaTextBox.Text = dataRow["HEAT_TRANSFER_AREA"].ToString();
                 dlg.TubeLengthTextBox.Text = dataRow["TUBE_LENGTH"].ToString();
@@ -451,6 +451,7 @@ namespace HeatExchange.Forms
                     ds.Tables["SHELLANDTUBE"].RejectChanges();
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>

@@ -193,6 +193,7 @@ namespace HeatExchange.Forms
                 switch (col.Name)
                 {
                     case "SUBSTANCE_ID":
+                    case "TABULATION_ID":
                     case "ABSCISSA_ID":
                     case "ORDINATE_ID":
                         col.Visible = bVisible;

@@ -90,7 +90,7 @@ namespace OfficeStubs
 
         /// <summary>
         /// Inserts the clipboard's RTF, formatting and all, at the insertion point of the active
-        /// document. The caller asks for exactly that (wdPasteRTF).
+        /// document. The caller asks for exactly that (wdFormatOriginalFormatting).
         /// </summary>
         public void PasteAndFormat(object type)
         {

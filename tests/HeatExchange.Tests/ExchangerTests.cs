@@ -4,8 +4,10 @@ using System.Data.OleDb;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using HeatExchange.Forms;
+using HeatExchange.PropertyGridUtils;
 using Xunit;
 
 // The tests share MyUtils.DbConnection and make WinForms controls, so they must not run in parallel.
@@ -215,6 +217,18 @@ namespace HeatExchange.Tests
 
                 Assert.Equal("", report.Text);
             }
+        }
+
+        // A closed exchanger window is let go by the mixture editor's static event.
+        [Fact]
+        public void ClosedFormIsNoLongerHeldByTheMixtureEvent()
+        {
+            HeatExchangerForm form = new HeatExchangerForm { HeatExchanger = new AnnularTube() };
+            form.Show();
+            form.Close();
+
+            Delegate handlers = (Delegate)typeof(SubstancesMixCollectionEditor).GetField("MyPropertyValueChanged", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.DoesNotContain(form, handlers == null ? new object[0] : handlers.GetInvocationList().Select(h => h.Target));
         }
     }
 }

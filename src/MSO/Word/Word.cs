@@ -33,7 +33,7 @@ namespace MSO.Word
         private object oShape;
         /// <summary>
         /// Counts the tables added through AddTable. The table setters use it as the index into the
-        /// selection's Tables collection, so they only reach the intended table while that index
+        /// document's Tables collection, so they only reach the intended table while that index
         /// matches its position there.
         /// </summary>
         private int TableCount;
@@ -75,12 +75,12 @@ namespace MSO.Word
         }
 
         /// <summary>
-        /// Gets the table at index TableCount in the tables under the current selection. Before any
-        /// AddTable, TableCount is 0, and Word collections start at 1.
+        /// Gets the table at index TableCount in the document's tables. Before any AddTable,
+        /// TableCount is 0, and Word collections start at 1.
         /// </summary>
         private object GetCurrentTable()
         {
-            object tables = GetProperty(oSel, "Tables");
+            object tables = GetProperty(oDoc, "Tables");
             return CallMethod(tables, "Item", TableCount);
         }
 
@@ -184,16 +184,10 @@ namespace MSO.Word
         }
 
         /// <summary>
-        /// An existing path only triggers Save, which writes to the document's current location,
-        /// not necessarily to name. A new path goes through SaveAs.
+        /// SaveAs writes the document to name, replacing a file already there.
         /// </summary>
         public void SaveDocument(string name)
         {
-            if (File.Exists(name))
-            {
-                CallMethod(oDoc, "Save");
-                return;
-            }
             CallMethod(oDoc, "SaveAs", name);
         }
 
@@ -210,9 +204,9 @@ namespace MSO.Word
         public void PasteRtfFromClipboard()
         {
             oSel = GetSelection();
-            // Pastes the clipboard as RTF, so formatting from the source is kept. The clipboard
-            // must hold RTF content.
-            CallMethod(oSel, "PasteAndFormat", Word.WdPasteDataType.wdPasteRTF);
+            // Pastes the clipboard keeping the formatting of the source, so the RTF is taken as
+            // it is. The clipboard must hold RTF content.
+            CallMethod(oSel, "PasteAndFormat", Word.WdRecoveryType.wdFormatOriginalFormatting);
         }
 
         /// <summary>
@@ -297,8 +291,8 @@ namespace MSO.Word
             }
             object rows = GetProperty(GetCurrentTable(), "Rows");
             object row = CallMethod(rows, "Item", Row);
-            // The 0 is passed as the height rule argument of SetHeight.
-            CallMethod(row, "SetHeight", Height, 0);
+            // At least Height: the row takes the given height and still grows with its text.
+            CallMethod(row, "SetHeight", Height, Word.wdRowHeightRule.wdRowHeightAtLeast);
         }
 
         public void SetTableCell(Word.wdTable Table, int Row, int Column, double Height, double Width, Word.wdRulerStyle RulerStyle)
@@ -311,9 +305,10 @@ namespace MSO.Word
             object cell = CallMethod(GetCurrentTable(), "Cell", Row, Column);
             // Pass -1 or less for Height or Width to leave that dimension unchanged. For example,
             // Height = -1 with Width = 50 sets only the width.
+            // The ruler style applies to the width only; the height takes a row height rule.
             if (Height > -1d)
             {
-                CallMethod(cell, "SetHeight", Height, RulerStyle);
+                CallMethod(cell, "SetHeight", Height, Word.wdRowHeightRule.wdRowHeightAtLeast);
             }
             if (Width > -1d)
             {
@@ -564,6 +559,18 @@ namespace MSO.Word
             wdPasteText = 9,
         }
 
+        /// <summary>
+        /// How PasteAndFormat formats what it pastes.
+        /// </summary>
+        public enum WdRecoveryType
+        {
+            wdFormatOriginalFormatting = 16,
+            wdFormatPlainText = 22,
+            wdFormatSurroundingFormattingWithEmphasis = 20,
+            wdPasteDefault = 0,
+            wdUseDestinationStylesRecovery = 19,
+        }
+
         public enum msoShadowType
         {
             msoShadow1 = 1,
@@ -730,6 +737,16 @@ namespace MSO.Word
             wdAlignPageNumberLeft = 0,
             wdAlignPageNumberOutside = 4,
             wdAlignPageNumberRight = 2,
+        }
+
+        /// <summary>
+        /// wdRowHeightAuto ignores the given height.
+        /// </summary>
+        public enum wdRowHeightRule
+        {
+            wdRowHeightAtLeast = 1,
+            wdRowHeightAuto = 0,
+            wdRowHeightExactly = 2,
         }
 
         public enum wdRulerStyle
