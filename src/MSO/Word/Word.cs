@@ -565,10 +565,6 @@ namespace MSO.Word
         public enum WdRecoveryType
         {
             wdFormatOriginalFormatting = 16,
-            wdFormatPlainText = 22,
-            wdFormatSurroundingFormattingWithEmphasis = 20,
-            wdPasteDefault = 0,
-            wdUseDestinationStylesRecovery = 19,
         }
 
         public enum msoShadowType
