@@ -68,6 +68,17 @@ namespace HeatExchange
             Res = S1 - S2;
             return Res;
         }
+
+        /// <summary>
+        /// Эквивалентный диаметр межтрубного пространства
+        /// </summary>
+        /// <remarks>
+        /// dэ = 4S/П = D - (d + 2w); для D=0.05, d=0.025 и w=0.002 м dэ=0.021 м
+        /// </remarks>
+        public double OuterTubeEquivalentDiameter()
+        {
+            return _outerTubeInternalDiameter - (_innerTubeInternalDiameter + 2 * _wallThickness);
+        }
         
         /// <summary>
         /// Проходное сечение внутренней трубы
@@ -104,7 +115,7 @@ namespace HeatExchange
             }
 
             Res = base.ValidateInputData(tb, linesFormatter);
-            Res = ValidateSubstanceProperties(tb, linesFormatter);
+            Res = ValidateSubstanceProperties(tb, linesFormatter) && Res;
 
             // Geometry and wall conductivity are needed only when the coefficient is calculated.
             // In ByHeatTransferCoefficient mode only the given coefficient is checked.
@@ -263,8 +274,8 @@ namespace HeatExchange
             double t;
 
             t = MeanTemperature2();
-            // The length scale here is the outer tube's internal diameter.
-            Res = OuterTubeFlowVelocity()*Density2(t) * _outerTubeInternalDiameter / DynamicViscosity2(t);
+            // The length scale here is the annulus equivalent diameter.
+            Res = OuterTubeFlowVelocity()*Density2(t) * OuterTubeEquivalentDiameter() / DynamicViscosity2(t);
             return Res;
         }
 
@@ -283,7 +294,7 @@ namespace HeatExchange
         {
             double res;
 
-            res = Grashof(t, tw, _outerTubeInternalDiameter, Density2(t), DynamicViscosity2(t),
+            res = Grashof(t, tw, OuterTubeEquivalentDiameter(), Density2(t), DynamicViscosity2(t),
                           CoefficientOfCubicalExpansion2(t));
             return res;
         }
@@ -356,9 +367,9 @@ namespace HeatExchange
             _Re = Reynolds2();
             _Pr = Prandtl2(MeanTemperature2());
             _Prw = Prandtl2(tw2);
-            _L = _outerTubeInternalDiameter;
-            // Same scheme as Alpha1, applied to the annulus fluid with the outer tube's internal
-            // diameter as length.
+            _L = OuterTubeEquivalentDiameter();
+            // Same scheme as Alpha1, applied to the annulus fluid with its equivalent diameter as
+            // length.
             _A = HeatConductionCoefficient2(MeanTemperature2())/_L;
 
             PrChem = Math.Pow(_Pr, 0.43);

@@ -1756,7 +1756,7 @@ namespace HeatExchange
             double res;
 
             // Wall conductivity is taken at the mean of the two wall temperatures.
-            double leff = WallMaterialHeatConductionCoefficient(System.Math.Abs(_wallTemperature1 + _wallTemperature2) / 2);
+            double leff = WallMaterialHeatConductionCoefficient((_wallTemperature1 + _wallTemperature2) / 2);
 
             // Overall resistance is the sum of the film, fouling and wall resistances in series. K
             // is its reciprocal. For example, with alpha1 = 1000, alpha2 = 500, no fouling and δ/λ
@@ -1776,7 +1776,7 @@ namespace HeatExchange
                 if (!(jacket.IsWelded) &&
                     (jacket.JacketType == Jacket.JaketTypes.Tube))
                 {
-                    res += jacket.AirLayerHeatResistance(System.Math.Abs(_wallTemperature1 + _wallTemperature2) / 2);
+                    res += jacket.AirLayerHeatResistance((_wallTemperature1 + _wallTemperature2) / 2);
                 }
             }
 
@@ -1850,10 +1850,8 @@ namespace HeatExchange
             double d3 = d * d * d;
             double ro2 = ro * ro;
             double delta_t;
-            // The temperature difference used is half the gap between t and tw, because t0 is
-            // their midpoint.
-            double t0 = 0.5 * (t + tw);
-            delta_t = System.Math.Abs(t0 - tw);
+            // The temperature difference is the whole gap between the stream and the wall.
+            delta_t = System.Math.Abs(t - tw);
             // Gr = g·β·d³·ρ²·Δt / μ². d is in metres and μ in Pa·s, so the result has no units.
             Gm = g * beta * d3 * ro2;
             G = mu * mu;
@@ -2052,9 +2050,8 @@ namespace HeatExchange
         /// </summary>
         public double ApproximatedHeatTransferArea()
         {
-            // The approximate area uses the user-given coefficient and the product 1 side load,
-            // whichever stream is the product.
-            double res = HeatLoad1() / MeanTemperatureDifference() / _heatTransferCoefficient;
+            // The approximate area uses the user-given coefficient and the product load.
+            double res = HeatLoadByProduct() / MeanTemperatureDifference() / _heatTransferCoefficient;
             return res;
         }
 
@@ -2363,9 +2360,10 @@ namespace HeatExchange
                 }
 
 
-                // Product 1 given and the other flow missing: the flow of side 2 is taken from the
+                // Product 1 given and the other flow missing, or side 2 changing phase (its flow
+                // is hidden then and always derived): the flow of side 2 is taken from the
                 // product 1 load.
-                if (MyUtils.IsNaNOrZero(_massFlow2))
+                if (MyUtils.IsNaNOrZero(_massFlow2) || (HeatProcess2 != HeatProcesses.NoAggregativeChange))
                 {
                     // HeatLoad1 needs the product 1 Recalc fields, which were set just above, so
                     // this order must be kept.
@@ -2440,7 +2438,8 @@ namespace HeatExchange
                 }
 
 
-                if (MyUtils.IsNaNOrZero(_massFlow1))
+                // As for side 2 above, a side 1 changing phase always takes its flow from the load.
+                if (MyUtils.IsNaNOrZero(_massFlow1) || (HeatProcess1 != HeatProcesses.NoAggregativeChange))
                 {
                     // HeatLoad2 uses the product 2 Recalc fields assigned just above.
                     heatFlow = HeatLoad2();

@@ -125,9 +125,8 @@ namespace HeatExchange
 
 			// общая базовая проверка
 			result = base.ValidateInputData(tb, linesFormatter);
-			// This assignment replaces the value returned by the base validation, so only the
-			// substance-property check and the checks that follow decide the outcome.
-			result = ValidateSubstanceProperties(tb, linesFormatter);
+			// The substance check runs even after a base failure, so that every error is reported.
+			result = ValidateSubstanceProperties(tb, linesFormatter) && result;
 
 			// When the coefficient is given directly, only that coefficient is checked. The plate
 			// geometry is not needed in that mode.

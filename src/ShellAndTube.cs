@@ -434,12 +434,12 @@ namespace HeatExchange
                             }
                             shAndTList[2].HeatProcess1 = HeatProcesses.NoAggregativeChange;
                             shAndTList[2].IsLiquid1 = false;
+                            shAndTList[2].InitialTemperature1 = t;
                             shAndTList[2].UseTemperature = false;
                             shAndTList[2].UseShortCalculation = true;
                             if (FinalTemperature1 > t)
                             {
                                 linesFormatter.AddVarValueLine(tb, "Конечная температура пара продукта выше температуры кипения, требуется перегрев.");
-                                shAndTList[2].InitialTemperature1 = t;
                                 useList[2] = true;
                             }
                             else
@@ -733,6 +733,8 @@ namespace HeatExchange
                 while (reader.Read())
                 {
                     sht.ShellAndTubeCharacteristics.ShellAndTubeID = System.Convert.ToInt32(reader["SHELLANDTUBE_ID"]);
+                    // A row that fails validation returns early and leaves no area, so it does not fit.
+                    sht._recalcHeatTransferArea = double.NaN;
                     // A null text box keeps the per-candidate detail out of the report. Only the
                     // matches are printed.
                     sht.Calculation(null, linesFormatter);

@@ -76,11 +76,38 @@ namespace HeatExchange.Tests
         [Fact]
         public void AnnularTubeCoolsWaterWithWater()
         {
-            string report = Calculate(AnnularTubeWaterToWater());
+            AnnularTube hx = AnnularTubeWaterToWater();
+            string report = Calculate(hx);
 
             Assert.DoesNotContain("ОШИБКА", report);
             Assert.InRange(Value(report, "Тепловой поток по продукту, Вт:"), 45000.0, 48000.0);
             Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 0.5, 20.0);
+
+            // The annulus is sized by its equivalent diameter D - (d + 2w) = 0.021 m: Re = 4m/(πμ(D + d + 2w)),
+            // and in the transitional regime 0.0015·Re^1.09·Pr^0.43·(Pr/Prw)^0.25 = α·0.021/λ.
+            double t2 = hx.MeanTemperature2(), tw2 = hx.WallTemperature2, re = Value(report, "Критерий Рейнольдса для внешней трубы:");
+            Assert.InRange(re / (4 * hx.RecalcMassFlow2 / (Math.PI * hx.DynamicViscosity2(t2) * 0.079)), 0.999, 1.001);
+            double nu = 0.0015 * Math.Pow(re, 1.09) * Math.Pow(hx.Prandtl2(t2), 0.43) * Math.Pow(hx.Prandtl2(t2) / hx.Prandtl2(tw2), 0.25);
+            Assert.InRange(hx.Alpha2(tw2) * 0.021 / hx.HeatConductionCoefficient2(t2) / nu, 0.999, 1.001);
+            // Gr = gβd³ρ²Δt/μ², Δt being the whole stream-to-wall difference.
+            double t1 = hx.MeanTemperature1(), tw1 = hx.WallTemperature1;
+            double gr = BasicHeatExchanger.g * hx.CoefficientOfCubicalExpansion1(t1) * Math.Pow(0.025, 3) * Math.Pow(hx.Density1(t1) / hx.DynamicViscosity1(t1), 2) * (t1 - tw1);
+            Assert.InRange(hx.Grashof1(t1, tw1) / gr, 0.999, 1.001);
+        }
+
+        // A failed base check (here the product flow) stops the calculation, though the substances are valid.
+        [Fact]
+        public void MissingProductFlowStopsTheCalculation()
+        {
+            foreach (BasicHeatExchanger hx in new BasicHeatExchanger[] { AnnularTubeWaterToWater(), PlateWaterToWater() })
+            {
+                hx.MassFlow1 = double.NaN;
+
+                string report = Calculate(hx);
+
+                Assert.Contains("ОШИБКА: Не задан массовый расход продукта", report);
+                Assert.DoesNotContain("Требуемая поверхность", report);
+            }
         }
 
         [Fact]
@@ -99,16 +126,60 @@ namespace HeatExchange.Tests
             Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 1.0, 100.0);
         }
 
-        [Fact]
-        public void PlateHeatsWaterWithWater()
+        // A plate exchanger cooling water with water, checked.
+        private static Plate PlateWaterToWater()
         {
             Plate hx = WaterAndSteel(new Plate());
             hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
             hx.InitialTemperature1 = 80; hx.FinalTemperature1 = 40; hx.MassFlow1 = 5000;
             hx.InitialTemperature2 = 15; hx.MassFlow2 = 7500;
             hx.PressureLoss = 0.05; hx.EquivalentDiameter = 8; hx.FlowArea = 0.0011; hx.PlateCount = 40;
+            return hx;
+        }
+
+        // Steam condensing on the non-product side (its flow field hidden, left from before) takes its flow
+        // from the product's load, on either side.
+        [Fact]
+        public void ShellAndTubeCondensingSideBalancesTheProduct()
+        {
+            foreach (bool product1 in new[] { true, false })
+            {
+                ShellAndTube hx = WaterAndSteel(new ShellAndTube());
+                hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+                hx.ShellAndTubeCharacteristics.ShellAndTubeID = 1;
+                hx.IsProduct1 = product1;
+                hx.InitialTemperature1 = hx.InitialTemperature2 = 20; hx.FinalTemperature1 = hx.FinalTemperature2 = 60;
+                hx.MassFlow1 = hx.MassFlow2 = 10000;
+                if (product1) { hx.HeatProcess2 = BasicHeatExchanger.HeatProcesses.Condensation; hx.Pressure2 = 0.3; }
+                else { hx.HeatProcess1 = BasicHeatExchanger.HeatProcesses.Condensation; hx.Pressure1 = 0.3; }
+
+                Assert.DoesNotContain("ОШИБКА", Calculate(hx));
+                Assert.InRange(hx.HeatLoad1() / hx.HeatLoad2(), 0.999, 1.001);
+            }
+        }
+
+        // A product boiling only up to its boiling point needs no superheating: the stages shown make up the total.
+        [Fact]
+        public void ShellAndTubeBoilingProductAddsOnlyItsStages()
+        {
+            ShellAndTube hx = WaterAndSteel(new ShellAndTube());
+            hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+            hx.ShellAndTubeCharacteristics.ShellAndTubeID = 1;
+            hx.HeatProcess1 = BasicHeatExchanger.HeatProcesses.Vaporation; hx.Pressure1 = 0.1; hx.UseTemperature = true;
+            hx.InitialTemperature1 = 20; hx.FinalTemperature1 = 90; hx.MassFlow1 = 100;
+            hx.InitialTemperature2 = 180; hx.FinalTemperature2 = 140;
 
             string report = Calculate(hx);
+
+            Assert.Contains("Конечная температура пара продукта принимается равной температуре кипения.", report);
+            double stages = report.Split('\n').Where(l => l.StartsWith("Требуемая поверхность теплообмена, м.кв.:")).Sum(l => Value(l, ""));
+            Assert.InRange(Value(report, "Требуемая общая поверхность теплообмена, м.кв.:"), stages * 0.999, stages * 1.001);
+        }
+
+        [Fact]
+        public void PlateHeatsWaterWithWater()
+        {
+            string report = Calculate(PlateWaterToWater());
 
             Assert.DoesNotContain("ОШИБКА", report);
             // The correction factor lowers the mean temperature difference, so it raises the required area.
