@@ -182,18 +182,16 @@ namespace HeatExchange
 
         #region Методы численного определения свойств
         /// <summary>
-        /// The number of turns comes from the required area divided by the area of one turn, taken
-        /// as 2·π·coiling diameter·tube diameter. It is rounded up, so any fractional remainder
-        /// costs a whole extra turn. Example: 1.3 turns becomes 2.
+        /// The number of turns comes from the required area divided by the area of one turn,
+        /// OneRingSurface. It is rounded up, so any fractional remainder costs a whole extra turn.
+        /// Example: 1.3 turns becomes 2.
         /// </summary>
         public double RingCountByInnage()
         {
-            double req_cat_cy, diam_spiral, diam_trub;
+            double req_cat_cy;
             double res = 0.0;
             req_cat_cy = RequiredHeatTransferArea();
-            diam_spiral = _coilingDiameter;
-            diam_trub = _coilTubeDiameter;
-            res = req_cat_cy / (2 * PI * diam_spiral * diam_trub);
+            res = req_cat_cy / OneRingSurface();
             return Ceiling(res);
         }
         public double RequiredCoilLength()
@@ -389,8 +387,14 @@ namespace HeatExchange
                     linesFormatter.AddConcatStringLine(tb, errs, "Не задана мощность перемешивающего устройства");
                     isDataCorrect = false;
                 }
-                // Step, turn count and coiling diameter are demanded only for the checking
-                // calculation. The approximate calculation derives the turn count.
+                // The coiling diameter is used by both calculations (EpsilonT).
+                if (MyUtils.IsNaNOrZero(_coilingDiameter))
+                {
+                    linesFormatter.AddConcatStringLine(tb, errs, "Не задан диаметр навивки змеевика");
+                    isDataCorrect = false;
+                }
+                // Step and turn count are demanded only for the checking calculation. The
+                // approximate calculation derives the turn count.
                 if (CalculationType == BasicHeatExchanger.CalculationTypes.СheckingСalculation)
                 {
                     if (MyUtils.IsNaNOrZero(_coilingStep))
@@ -401,11 +405,6 @@ namespace HeatExchange
                     if (MyUtils.IsNaNOrZero(_ringCount))
                     {
                         linesFormatter.AddConcatStringLine(tb, errs, "Не задано количество витков змеевика");
-                        isDataCorrect = false;
-                    }
-                    if (MyUtils.IsNaNOrZero(_coilingDiameter))
-                    {
-                        linesFormatter.AddConcatStringLine(tb, errs, "Не задан диаметр навивки змеевика");
                         isDataCorrect = false;
                     }
                 }
@@ -475,10 +474,11 @@ namespace HeatExchange
                 linesFormatter.AddVarValueLine(tb, "Число Рейнольдса для пространства змеевика:", Reynolds1(), showDebugInfo);
             }
             
-            AddAlphaEquation(tb, linesFormatter); 
             // Wall temperatures must be found before the coefficients below are printed, because
-            // Alpha1 and Alpha2 are evaluated at them.
+            // Alpha1 and Alpha2 are evaluated at them; the free-convection formula shown depends
+            // on them too.
             FindWallTemperature(tb, linesFormatter);           
+            AddAlphaEquation(tb, linesFormatter); 
             linesFormatter.AddHeader3Line(tb, "Найденные температуры стенок");
             linesFormatter.AddVarValueLine(tb, "Температура стенки в змеевике, гр.С:", WallTemperature1);
             linesFormatter.AddVarValueLine(tb, "Температура стенки в аппарате, гр.С:", WallTemperature2);
@@ -528,9 +528,9 @@ namespace HeatExchange
                 da1 = Reynolds1();
                 pr1 = Prandtl1(tak);
                 lymbda1 = HeatConductionCoefficient1(tak);
-                // λ/d, with the outer tube diameter as the length scale. It scales the Nusselt
-                // number into a heat transfer coefficient.
-                delta_t = lymbda1 / _coilTubeDiameter;
+                // λ/d, with the inner tube diameter as the length scale, as in Reynolds1. It scales
+                // the Nusselt number into a heat transfer coefficient.
+                delta_t = lymbda1 / EquivalentDiameter();
                 // Single-phase turbulent relation: Nu = 0.023·Re^0.8·Pr^0.33·(μ/μw)^0.14,
                 // multiplied by the curvature factor EpsilonT.
                 Da1 = 0.023 * Pow(da1, 0.8);
@@ -683,8 +683,8 @@ namespace HeatExchange
             {
                 linesFormatter.AddVarValueLine(tb, "Коэффициент теплоотдачи для пространства аппарата рассчитывается по формуле для случая свободной конвекции");
                 linesFormatter.AddVarValueLine(tb, "Источник: Методы расчетов процессов и аппаратов химической технологии (примеры и задачи): Учеб. пособие для вузов/ П.Г. Романков и др. - СПб: Химия, 1993. -с.134");
-                pr2 = Prandtl2(MeanTemperature2());
-                gr2 = Grashof2(MeanTemperature2());
+                pr2 = Prandtl2(0.5 * (MeanTemperature2() + _wallTemperature2));
+                gr2 = Grashof2(_wallTemperature2);
                 re2 = gr2 * pr2;
                 // These are the same 500 and 2e7 bounds as in Alpha2, so the image shown matches
                 // the coefficient pair chosen there.

@@ -86,6 +86,7 @@ namespace HeatExchange
 
 
             _isHeatFlowKnown = orgJacket._isHeatFlowKnown;
+            _isMixingPower = orgJacket._isMixingPower;
             _isWithAgitator = orgJacket._isWithAgitator;
             _jacketType = orgJacket._jacketType;
             _jacketWallThickness = orgJacket._jacketWallThickness;
@@ -299,6 +300,10 @@ namespace HeatExchange
             // Recalculated inputs are needed before any geometry or temperature values are printed
             // or used.
             RecalcInputData();
+            // The pitch the approximate calculation derives (CoilingStepByInnage) is needed before
+            // the wall temperatures are found; it takes the first estimate FindWallTemperature
+            // starts from, not the wall temperatures of a previous calculation.
+            InitWallTemperature(out _wallTemperature1, out _wallTemperature2);
 
             linesFormatter.AddInputData(tb, this, showReferenceData);
             linesFormatter.AddHeader2Line(tb, "Параметры рубашки и аппарата");
@@ -378,10 +383,12 @@ namespace HeatExchange
             // of the vessel wall.
             RecalcWallThickness = EquivalentWallThickness();
 
+            // The free-convection formula shown depends on the wall temperatures, so it follows
+            // them.
+            FindWallTemperature(tb, linesFormatter);
+
              AddAlphaEquation(tb, linesFormatter);
             
-
-            FindWallTemperature(tb, linesFormatter);
             linesFormatter.AddHeader3Line(tb, "Найденные температуры стенок");
             linesFormatter.AddVarValueLine(tb, "Температура стенки в рубашке, гр.С:", WallTemperature1);
             linesFormatter.AddVarValueLine(tb, "Температура стенки в аппарате, гр.С:", WallTemperature2);
@@ -575,9 +582,8 @@ namespace HeatExchange
                     coeffs[0] = 0.135;
                     coeffs[1] = 0.33;
                 }
-                // The length scale is Height(), which uses ring count and pitch; in the
-                // approximate calculation these are not validated, while Grashof2 uses the fill
-                // height there.
+                // The length scale is Height(), the same height Grashof2 uses: the fill height in
+                // the approximate calculation.
                 var jacketHeatConductionCoefficient = HeatConductionCoefficient2(temperatureAvE) / Height();
                 var coeff1 = jacketHeatConductionCoefficient;
                 var coeff2 = coeffs[0] * Math.Pow(grPr, coeffs[1]);
@@ -593,12 +599,13 @@ namespace HeatExchange
 
         public double CoilTubeDiameter
         {
-            // Properties take millimetres and store metres. Setting the tube diameter also sets
-            // the semi-tube height to the radius, a full half tube, so A must be set after it to
-            // differ.
+            // Properties take millimetres and store metres. Setting the diameter of a semi-tube
+            // also sets its height to the radius, a full half tube, so A must be set after it to
+            // differ. The other jacket types keep their A.
             get { return _coilTubeDiameter * 1000; }
             set { _coilTubeDiameter = value / 1000;
-                _a = _coilTubeDiameter / 2;
+                if (JacketType == JaketTypes.SemiTube)
+                    _a = _coilTubeDiameter / 2;
             }
         }
 
@@ -815,10 +822,13 @@ namespace HeatExchange
 
         private double Height()
         {
-            // Jacket height is the turns times the pitch plus one tube diameter for the outer
-            // halves of the end turns. Example: 10 turns at 0.12 m pitch with a 0.1 m tube give
-            // 1.3 m.
-            double d = _ringCount * _coilingStep + _coilTubeDiameter;
+            // Jacket height is the turns times the pitch plus the height of one turn (RingHeight)
+            // for the outer halves of the end turns. Example: 10 turns at 0.12 m pitch of a 0.1 m
+            // tube give 1.3 m. The approximate calculation spreads the turns over the fill height
+            // (CoilingStepByInnage), so there the jacket is as high as the fill.
+            if (CalculationType == CalculationTypes.ApproximateСalculation)
+                return _innage;
+            double d = _ringCount * _coilingStep + RingHeight();
             return d;
         }
 
@@ -900,8 +910,9 @@ namespace HeatExchange
         public double AlphaAngle()
         {
             // Slope of the coil channel as pitch over one turn length; it is reported in radians
-            // and also enters LimitHeatFlow as a square root.
-            double retVal = _coilingStep / (Math.PI * _coilingDiameter);
+            // and also enters LimitHeatFlow as a square root. The approximate calculation derives
+            // the pitch from the fill height.
+            double retVal = (CalculationType == CalculationTypes.ApproximateСalculation ? CoilingStepByInnage() : _coilingStep) / (Math.PI * _coilingDiameter);
             return retVal;
         }
 
@@ -919,7 +930,8 @@ namespace HeatExchange
             item1, item2, item3, item4, item5;
             item1 = JacketL2();
             item5 = _wallThickness;
-            item3 = (_coilingStep - item1) / 2;
+            // The approximate calculation derives the pitch from the fill height.
+            item3 = ((CalculationType == CalculationTypes.ApproximateСalculation ? CoilingStepByInnage() : _coilingStep) - item1) / 2;
             item2 = item3 + item1 / 2;
             // Equivalent wall thickness of a finned strip: the half pitch between turns (item3)
             // acts as a fin from the contact width L2 over the vessel wall thickness item5. With
@@ -1000,9 +1012,9 @@ namespace HeatExchange
             // the outer insulation surface: (k1*t1 + k2*t_ins)/(k1 + k2), each k being lambda over
             // thickness. A zero insulation thickness gives an infinite k2.
             coeff1 = WallMaterialHeatConductionCoefficient(jacketWallTemperature) / _jacketWallThickness;
-            // Insulation conductivity is read at half the temperature difference, not at a mean
-            // temperature; a1i and a2i follow the same rule.
-            coeff2 = InsulationMaterialHeatConductionCoefficient(Math.Abs(jacketWallTemperature - _insulationTemperature) / 2) / insulationThickness;
+            // Insulation conductivity is read at the mean temperature of the layer; a1i and a2i
+            // follow the same rule.
+            coeff2 = InsulationMaterialHeatConductionCoefficient((jacketWallTemperature + _insulationTemperature) / 2) / insulationThickness;
             termX = coeff1 * jacketWallTemperature + coeff2 * _insulationTemperature;
             termY = coeff1 + coeff2;
             retVal = termX * (1 / termY);
@@ -1241,7 +1253,7 @@ namespace HeatExchange
             tStInt = InnerInsulationTemperature(ts1, insulationThickness);
             termY = Alpha1(ts1) * termX;
             termX = Math.Abs(ts1 - tStInt);
-            termZ = WallMaterialHeatConductionCoefficient(termX / 2) / _jacketWallThickness * termX;
+            termZ = WallMaterialHeatConductionCoefficient((ts1 + tStInt) / 2) / _jacketWallThickness * termX;
             // First residual of the insulation system: heat from the medium to the jacket wall
             // minus the heat through the jacket wall. NewtonMethod2 drives it to zero together
             // with a2i.
@@ -1254,7 +1266,7 @@ namespace HeatExchange
             double retVal, tStInt, termX, termY, termZ;
             tStInt = InnerInsulationTemperature(ts1, insulationThickness);
             termX = Math.Abs(tStInt - _insulationTemperature);
-            termY = InsulationMaterialHeatConductionCoefficient(termX / 2) / insulationThickness * termX;
+            termY = InsulationMaterialHeatConductionCoefficient((tStInt + _insulationTemperature) / 2) / insulationThickness * termX;
             termX = Math.Abs(_insulationTemperature - _environmentTemperature);
             termZ = AlphaAir(_insulationTemperature) * termX;
             // Second residual: heat through the insulation minus the heat from its outer surface,
@@ -1313,8 +1325,8 @@ namespace HeatExchange
                     "свободной конвекции");
                 linesFormatter.AddVarValueLine(tb, "Источник: Методы расчетов процессов и аппаратов химической технологии (примеры и задачи): " + 
                     "Учеб. пособие для вузов/ П.Г. Романков и др. - СПб: Химия, 1993. -с.134");
-                prandtlValue = Prandtl2(MeanTemperature2());
-                grashofValue = Grashof2(MeanTemperature2());
+                prandtlValue = Prandtl2(0.5 * (MeanTemperature2() + _wallTemperature2));
+                grashofValue = Grashof2(_wallTemperature2);
                 grashofPrandtlValue = grashofValue * prandtlValue;
                 if (grashofPrandtlValue <= 500)
                 {

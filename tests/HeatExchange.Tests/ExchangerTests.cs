@@ -150,6 +150,21 @@ namespace HeatExchange.Tests
             Assert.DoesNotContain("ОШИБКА", report);
             Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 0.1, 20.0);
             Assert.InRange(Value(report, "Толщина слоя изоляции, мм:"), 1.0, 500.0);
+
+            // A channel keeps its height when a tube diameter is set, and its turns are as high as the channel.
+            hx.JacketType = Jacket.JaketTypes.Channel; hx.A = 100; hx.B = 50; hx.CoilTubeDiameter = 76;
+            report = Calculate(hx);
+            Assert.Equal(100.0, Value(report, "Высота швеллера, мм:"));
+            Assert.Equal(Math.PI * 1.2 * (10 * 0.1 + 0.1), Value(report, "Обеспечиваемая поверхность теплообмена, м.кв.:"), 3);
+
+            // Sized by its fill height, with an agitator and without one; the grid offers no step or turn count there.
+            hx.CalculationType = BasicHeatExchanger.CalculationTypes.ApproximateСalculation; hx.Innage = 1.5;
+            hx.CoilingStep = double.NaN; hx.RingCount = double.NaN;
+            report = Calculate(hx);
+            Assert.InRange(Value(report, "Шаг навивки рубашки, м.:"), 0.1, 1.5);
+            Assert.InRange(Value(report, "Толщина слоя изоляции, мм:"), 1.0, 500.0);
+            hx.IsWithAgitator = false;
+            Assert.InRange(Value(Calculate(hx), "Требуемая поверхность теплообмена, м.кв.:"), 0.1, 20.0);
         }
 
         [Fact]
