@@ -497,7 +497,10 @@ namespace HeatExchange
 
                 if (HeatProcess2 == HeatProcesses.NoAggregativeChange)
                 {
-                    if (Double.IsNaN(_initialTemperature2))
+                    // A coil or jacket with a given heat flow takes the vessel's start temperature from its final
+                    // one (RecalcInputData), so it is not asked for then.
+                    if (Double.IsNaN(_initialTemperature2) &&
+                        !((this.GetType().Name.Equals("InternalCoil") && ((InternalCoil)this).IsHeatFlowKnown) || (this.GetType().Name.Equals("Jacket") && ((Jacket)this).IsHeatFlowKnown)))
                     {
 						linesFormatter.AddConcatStringLine(tb, errs, "Не задана начальная температура продукта");
                         res = false;

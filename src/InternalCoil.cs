@@ -360,7 +360,7 @@ namespace HeatExchange
             // The base checks run before the substance and geometry checks. Each check appends its
             // own lines to the report.
             isDataCorrect = base.ValidateInputData(tb, linesFormatter);
-            isDataCorrect = ValidateSubstanceProperties(tb, linesFormatter);
+            isDataCorrect = ValidateSubstanceProperties(tb, linesFormatter) && isDataCorrect;
             if (CalculationType != BasicHeatExchanger.CalculationTypes.ByHeatTransferCoefficient)
             {
                 linesFormatter.AddHeader3Line(tb, "Проверка характеристик теплообменника");

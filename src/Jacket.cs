@@ -143,11 +143,10 @@ namespace HeatExchange
                 linesFormatter.AddVarValueLine(tb, "Находится в " + (IsLiquid2 ? "жидком" : "газообразном") + " состоянии");
             }
 
-            // Each assignment overwrites onoff, so a failure in the base check is lost if the
-            // substance check passes; only the checks below add to the result.
+            // A failure in the base check is kept when the substance check passes.
             onoff = base.ValidateInputData(tb, linesFormatter);
 
-            onoff = ValidateSubstanceProperties(tb, linesFormatter);
+            onoff = ValidateSubstanceProperties(tb, linesFormatter) && onoff;
 
             // Geometry is checked only when the coefficient is calculated; with a given
             // coefficient only that value must be set.

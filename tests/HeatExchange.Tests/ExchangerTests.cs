@@ -195,8 +195,9 @@ namespace HeatExchange.Tests
         {
             InternalCoil hx = WaterAndSteel(new InternalCoil());
             hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
+            // With the heat flow given, the grid hides the vessel's start temperature.
             hx.InitialTemperature1 = 90; hx.FinalTemperature1 = 70;
-            hx.InitialTemperature2 = 20; hx.FinalTemperature2 = 60; hx.SetHeatFlow = 50000;
+            hx.FinalTemperature2 = 60; hx.SetHeatFlow = 50000;
             hx.CoilTubeDiameter = 57; hx.WallThickness = 3; hx.CoilingDiameter = 1000; hx.CoilingStep = 100; hx.RingCount = 10;
             hx.Power = 2; hx.Volume = 2;
 
@@ -204,6 +205,10 @@ namespace HeatExchange.Tests
 
             Assert.DoesNotContain("ОШИБКА", report);
             Assert.InRange(Value(report, "Требуемая поверхность теплообмена, м.кв.:"), 0.1, 20.0);
+
+            // A failed base check stops the calculation.
+            hx.FinalTemperature2 = double.NaN;
+            Assert.DoesNotContain("Требуемая поверхность теплообмена", Calculate(hx));
         }
 
         [Fact]
@@ -213,7 +218,7 @@ namespace HeatExchange.Tests
             hx.InsulationMaterialSubstance = Read(3, "");
             hx.CalculationType = BasicHeatExchanger.CalculationTypes.СheckingСalculation;
             hx.InitialTemperature1 = 90; hx.FinalTemperature1 = 70;
-            hx.InitialTemperature2 = 20; hx.FinalTemperature2 = 60; hx.SetHeatFlow = 30000;
+            hx.FinalTemperature2 = 60; hx.SetHeatFlow = 30000;
             hx.CoilTubeDiameter = 76; hx.JacketWallThickness = 4; hx.WallThickness = 8;
             hx.CoilingDiameter = 1200; hx.CoilingStep = 100; hx.RingCount = 10;
             hx.Power = 2; hx.Volume = 2;
@@ -238,6 +243,10 @@ namespace HeatExchange.Tests
             Assert.InRange(Value(report, "Толщина слоя изоляции, мм:"), 1.0, 500.0);
             hx.IsWithAgitator = false;
             Assert.InRange(Value(Calculate(hx), "Требуемая поверхность теплообмена, м.кв.:"), 0.1, 20.0);
+
+            // A failed base check stops the calculation.
+            hx.FinalTemperature2 = double.NaN;
+            Assert.DoesNotContain("Требуемая поверхность теплообмена", Calculate(hx));
         }
 
         [Fact]
