@@ -540,13 +540,9 @@ namespace HeatExchange.Forms
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            Object[] atributes;
             Assembly thisAssembly;
             StringBuilder sb;
             Version ver;
-
-            atributes = Assembly.GetExecutingAssembly().GetCustomAttributes(
-                typeof(AssemblyDescriptionAttribute), false);
 
             thisAssembly = Assembly.GetExecutingAssembly();
 
@@ -554,7 +550,7 @@ namespace HeatExchange.Forms
 
             ver = thisAssembly.GetName().Version;
 
-            this.Text = this.Text = string.Format("Расчет теплообменников демонстрационная версия {0}",
+            this.Text = string.Format("Расчет теплообменников демонстрационная версия {0}",
                 ver.ToString());
             
             sb.Append("Provider=Microsoft.Jet.OLEDB.4.0;");
