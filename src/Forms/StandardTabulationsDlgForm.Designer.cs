@@ -140,7 +140,7 @@ namespace HeatExchange.Forms
             this.Name = "StandardTabulationsDlgForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Добавление стандартных зависимостей";
-            this.Load += new System.EventHandler(this.DefaultTabulationsDlgForm_Load);
+            this.Load += new System.EventHandler(this.StandardTabulationsDlgForm_Load);
             this.TableLayoutPanel1.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.StandardTabulationsDataGridView)).EndInit();

@@ -41,7 +41,7 @@ namespace HeatExchange.Forms
             }
         }
 
-        private void DefaultTabulationsDlgForm_Load(object sender, EventArgs e)
+        private void StandardTabulationsDlgForm_Load(object sender, EventArgs e)
         {
             StringBuilder queryString = new StringBuilder();
 
