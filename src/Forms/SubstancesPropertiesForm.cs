@@ -642,10 +642,10 @@ namespace HeatExchange.Forms
                 // @@IDENTITY returns the last autonumber produced on this connection. It has to
                 // run on dbCon, the connection the insert used, right after that insert. The (int)
                 // cast assumes the key is a 32-bit integer.
-                OleDbCommand vendorCMD = new OleDbCommand("SELECT @@IDENTITY", dbCon);
+                OleDbCommand identityCmd = new OleDbCommand("SELECT @@IDENTITY", dbCon);
                 // Writing the real key over the temporary one cascades through the relation's
                 // UpdateRule to child rows already in the DataSet.
-                e.Row["SUBSTANCE_ID"] = (int)vendorCMD.ExecuteScalar();
+                e.Row["SUBSTANCE_ID"] = (int)identityCmd.ExecuteScalar();
                 // SkipCurrentRow makes the adapter leave this row alone after the insert. The row
                 // keeps the key just written and is committed by the caller's AcceptChanges.
                 e.Status = UpdateStatus.SkipCurrentRow;
@@ -660,8 +660,8 @@ namespace HeatExchange.Forms
         {
             if (e.StatementType == StatementType.Insert)
             {
-                OleDbCommand vendorCMD = new OleDbCommand("SELECT @@IDENTITY", dbCon);
-                e.Row["TABULATION_ID"] = (int)vendorCMD.ExecuteScalar();
+                OleDbCommand identityCmd = new OleDbCommand("SELECT @@IDENTITY", dbCon);
+                e.Row["TABULATION_ID"] = (int)identityCmd.ExecuteScalar();
                 e.Status = UpdateStatus.SkipCurrentRow;
             }
         }
@@ -675,8 +675,8 @@ namespace HeatExchange.Forms
         {
             if (e.StatementType == StatementType.Insert)
             {
-                OleDbCommand vendorCMD = new OleDbCommand("SELECT @@IDENTITY", dbCon);
-                e.Row["TABULATION_DATA_ID"] = (int)vendorCMD.ExecuteScalar();
+                OleDbCommand identityCmd = new OleDbCommand("SELECT @@IDENTITY", dbCon);
+                e.Row["TABULATION_DATA_ID"] = (int)identityCmd.ExecuteScalar();
                 e.Status = UpdateStatus.SkipCurrentRow;
             }
         }
