@@ -277,9 +277,8 @@ namespace MSO.Word
             }
             object columns = GetProperty(GetCurrentTable(), "Columns");
             object column = CallMethod(columns, "Item", Column);
-            // The second argument 0 is wdAdjustNone in wdRulerStyle, so the other columns keep
-            // their widths.
-            CallMethod(column, "SetWidth", Width, 0);
+            // wdAdjustNone: the other columns keep their widths.
+            CallMethod(column, "SetWidth", Width, Word.wdRulerStyle.wdAdjustNone);
         }
 
         public void SetTableRowsHeight(Word.wdTable Table, int Row, double Height)
