@@ -285,7 +285,7 @@ namespace HeatExchange.Forms
             daSubstances.DeleteCommand = bldrCommandBuilder.GetDeleteCommand();
             daSubstances.DeleteCommand.UpdatedRowSource = UpdateRowSource.Both;
             daSubstances.UpdateCommand = bldrCommandBuilder.GetUpdateCommand();
-            daSubstances.DeleteCommand.UpdatedRowSource = UpdateRowSource.Both;
+            daSubstances.UpdateCommand.UpdatedRowSource = UpdateRowSource.Both;
             SubstancesSelectCmd[1] = new OleDbCommand("SELECT * FROM SUBSTANCES ORDER BY SUBSTANCE_TYPE_ID, SUBSTANCE_NAME;", dbCon);
             daSubstances.SelectCommand = SubstancesSelectCmd[1];
 
