@@ -208,8 +208,8 @@ namespace HeatExchange
             linesFormatter.AddVarValueLine(tb, "Скорость течения по внутр. трубе, м/с:", InnerTubeFlowVelocity(), ShowDebugInfoFlag);
             linesFormatter.AddVarValueLine(tb, "Скорость течения по внешн. трубе, м/с:", OuterTubeFlowVelocity(), ShowDebugInfoFlag);
             AddAlphaEquation(tb, linesFormatter);
-            // Wall temperatures must be found before lines 184–193, which pass WallTemperature1/2
-            // into the Alpha and conductivity calculations.
+            // Wall temperatures must be found before the result lines below, which pass
+            // WallTemperature1/2 into the Alpha and conductivity calculations.
             FindWallTemperature(tb, linesFormatter);
             linesFormatter.AddHeader3Line(tb, "Найденные температуры стенок");
             linesFormatter.AddVarValueLine(tb, "Температура стенки во внутренней трубе, гр.С:", WallTemperature1);
