@@ -949,16 +949,15 @@ namespace HeatExchange
             }
             else if (HeatProcess1 == HeatProcesses.Condensation && IsVertical == false) // Конденсация горизонтальная
             {
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T, BaseL, BaseR;
+                double TNq, r, rho, lambda, mu, dlt_T, BaseL, BaseR;
                 
                 TNq = InterpBoilingTemperature1();
 
-                // These local names are reused: rhol holds the latent heat and rhov the density.
-                // Together the formula uses r·ρ²·λ³·g / (μ·ΔT·d).
-                rhol = SpecificHeatOfEvaporation1(TNq);
-                rhov = Density1(TNq);
-                GAMMAh = HeatConductionCoefficient1(TNq);
-                ldmD = DynamicViscosity1(TNq);
+                // The formula uses r·ρ²·λ³·g / (μ·ΔT·d).
+                r = SpecificHeatOfEvaporation1(TNq);
+                rho = Density1(TNq);
+                lambda = HeatConductionCoefficient1(TNq);
+                mu = DynamicViscosity1(TNq);
 
                 dlt_T = TNq - tw1;
                 // A wall temperature at or above saturation would make the quarter power zero or
@@ -966,8 +965,8 @@ namespace HeatExchange
                 if (dlt_T <= 0.0)
                     dlt_T = 0.001;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
-                BaseR = ldmD * dlt_T * TubeInternalDiameter;
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
+                BaseR = mu * dlt_T * TubeInternalDiameter;
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
@@ -975,14 +974,14 @@ namespace HeatExchange
             }
             else if (HeatProcess1 == HeatProcesses.Condensation && IsVertical == true) // Конденсация вертикальная
             {
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T;
+                double TNq, r, rho, lambda, mu, dlt_T;
 
                 TNq = InterpBoilingTemperature1();
 
-                rhol = SpecificHeatOfEvaporation1(TNq);
-                rhov = Density1(TNq);
-                GAMMAh = HeatConductionCoefficient1(TNq);
-                ldmD = DynamicViscosity1(TNq);
+                r = SpecificHeatOfEvaporation1(TNq);
+                rho = Density1(TNq);
+                lambda = HeatConductionCoefficient1(TNq);
+                mu = DynamicViscosity1(TNq);
 
                 dlt_T = TNq - tw1;
                 if (dlt_T <= 0.0)
@@ -990,10 +989,10 @@ namespace HeatExchange
 
                 double BaseL, BaseR;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
                 // Vertical condensation uses the tube length in m, not the diameter. Validation
                 // therefore requires Length for a vertical unit.
-                BaseR = ldmD * dlt_T * (Length/1000.0);
+                BaseR = mu * dlt_T * (Length/1000.0);
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
@@ -1078,21 +1077,21 @@ namespace HeatExchange
             else if (HeatProcess2 == HeatProcesses.Condensation && IsVertical == false) // Конденсация горизонтальная
             {
                 // Методы расчетов процессов и аппаратов химической технологии (примеры и задачи): Учеб. пособие для вузов/ П.Г. Романков и др. - СПб: Химия, 1993.  с.135,136
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T, BaseL, BaseR;
+                double TNq, r, rho, lambda, mu, dlt_T, BaseL, BaseR;
 
                 TNq = InterpBoilingTemperature2();
 
-                rhol = SpecificHeatOfEvaporation2(TNq);
-                rhov = Density2(TNq);
-                GAMMAh = HeatConductionCoefficient2(TNq);
-                ldmD = DynamicViscosity2(TNq);
+                r = SpecificHeatOfEvaporation2(TNq);
+                rho = Density2(TNq);
+                lambda = HeatConductionCoefficient2(TNq);
+                mu = DynamicViscosity2(TNq);
 
                 dlt_T = TNq - tw2;
                 if (dlt_T <= 0.0)
                     dlt_T = 0.001;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
-                BaseR = ldmD * dlt_T * (TubeExternalDiameter / 1000.0);
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
+                BaseR = mu * dlt_T * (TubeExternalDiameter / 1000.0);
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
@@ -1103,14 +1102,14 @@ namespace HeatExchange
             }
             else if (HeatProcess2 == HeatProcesses.Condensation && IsVertical == true) // Конденсация вертикальная
             {
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T;
+                double TNq, r, rho, lambda, mu, dlt_T;
 
                 TNq = InterpBoilingTemperature2();
 
-                rhol = SpecificHeatOfEvaporation2(TNq);
-                rhov = Density2(TNq);
-                GAMMAh = HeatConductionCoefficient2(TNq);
-                ldmD = DynamicViscosity2(TNq);
+                r = SpecificHeatOfEvaporation2(TNq);
+                rho = Density2(TNq);
+                lambda = HeatConductionCoefficient2(TNq);
+                mu = DynamicViscosity2(TNq);
 
                 dlt_T = TNq - tw2;
                 if (dlt_T <= 0.0)
@@ -1118,8 +1117,8 @@ namespace HeatExchange
 
                 double BaseL, BaseR;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
-                BaseR = ldmD * dlt_T * (Length / 1000.0);
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
+                BaseR = mu * dlt_T * (Length / 1000.0);
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
