@@ -1432,24 +1432,24 @@ namespace HeatExchange
 
         /// <summary>
         /// Same P/R construction as the multi-stage block, but from this instance's recalculated
-        /// temperatures. dT1 is P and dlT2 is R.
+        /// temperatures.
         /// </summary>
         public double EpsilonDeltaT()
         {
-            double E, dT1, dT2, dlT1, dlT2;
+            double E, P, dT2, dlT1, R;
 
             dlT1 = _recalcFinalTemperature2 - _recalcInitialTemperature2;
             dT2 = _recalcInitialTemperature1 - _recalcInitialTemperature2;
 
-            dT1 = dlT1 / dT2;
+            P = dlT1 / dT2;
 
             // dT2 is reused as the coolant temperature rise, which becomes the denominator of R.
             dT2 = dlT1;
             dlT1 = _recalcInitialTemperature1 - _recalcFinalTemperature1;
 
-            dlT2 = dlT1 / dT2;
+            R = dlT1 / dT2;
 
-            E = EpsilonDeltaT(dT1, dlT2);
+            E = EpsilonDeltaT(P, R);
 
             return E;
         }
