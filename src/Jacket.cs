@@ -432,30 +432,27 @@ namespace HeatExchange
 
             linesFormatter.AddHeader2Line(tb, "Расчет изоляции");
             // Newton iteration starts from the wall temperature found above and a 10 mm insulation
-            // thickness; both ref values hold the solution afterwards, tStep as thickness in
-            // metres.
+            // thickness; both ref values hold the solution afterwards, the thickness in metres.
             double ts1Temp = _wallTemperature1;
-            double insulationThickness, tStep = 0.01;
-            NumericalCalculations.NewtonMethod2(ref ts1Temp, ref tStep,
+            double innerInsulationTemperature, insulationThickness = 0.01;
+            NumericalCalculations.NewtonMethod2(ref ts1Temp, ref insulationThickness,
                 new NumericalCalculations.TwoVariableFunction(a1i),
                 new NumericalCalculations.TwoVariableFunction(a2i));
-            linesFormatter.AddVarValueLine(tb, "a1i=", a1i(ts1Temp, tStep), showDebugInfo);
-            linesFormatter.AddVarValueLine(tb, "a2i=", a2i(ts1Temp, tStep), showDebugInfo);
-            // This value is the inner insulation temperature, reported as such below despite the
-            // variable name.
-            insulationThickness = InnerInsulationTemperature(ts1Temp, tStep);
+            linesFormatter.AddVarValueLine(tb, "a1i=", a1i(ts1Temp, insulationThickness), showDebugInfo);
+            linesFormatter.AddVarValueLine(tb, "a2i=", a2i(ts1Temp, insulationThickness), showDebugInfo);
+            innerInsulationTemperature = InnerInsulationTemperature(ts1Temp, insulationThickness);
             linesFormatter.AddVarValueLine(tb, "Температура стенки в рубашке, гр.С:", ts1Temp);
-            linesFormatter.AddVarValueLine(tb, "Температура внутреннего слоя изоляции, гр.С:", insulationThickness);
-            linesFormatter.AddVarValueLine(tb, "Толщина слоя изоляции, мм:", tStep * 1000);
+            linesFormatter.AddVarValueLine(tb, "Температура внутреннего слоя изоляции, гр.С:", innerInsulationTemperature);
+            linesFormatter.AddVarValueLine(tb, "Толщина слоя изоляции, мм:", insulationThickness * 1000);
         }
 
 
         public double Reynolds1()
         {
             double meanTemperature1 = MeanTemperature1();
-            double Стенки_горизонт = FlowVelocity1() * Density1(meanTemperature1) * EquivalentDiameter() /
+            double retVal = FlowVelocity1() * Density1(meanTemperature1) * EquivalentDiameter() /
                 DynamicViscosity1(meanTemperature1);
-            return Стенки_горизонт;
+            return retVal;
         }
 
 
@@ -464,13 +461,13 @@ namespace HeatExchange
             double aCoeff = 0;
             if (HeatProcess1 == HeatProcesses.NoAggregativeChange)
             {
-                double meanTemperature1, reynolds1, prandtl1, lambdaJacketWall, epsilonT,
+                double meanTemperature1, reynolds1, prandtl1, lambdaByDiameter, epsilonT,
                     dynamicViscosity1, dynamicViscosity1tw1, item1, item2, item3;
 
                 meanTemperature1 = MeanTemperature1();
                 reynolds1 = Reynolds1();
                 prandtl1 = Prandtl1(meanTemperature1);
-                lambdaJacketWall = HeatConductionCoefficient1(meanTemperature1) / EquivalentDiameter();
+                lambdaByDiameter = HeatConductionCoefficient1(meanTemperature1) / EquivalentDiameter();
                 // Forced turbulent flow: Nu = 0.023 Re^0.8 Pr^0.33 (mu/mu_w)^0.14, scaled by
                 // lambda/d_e and the curvature factor EpsilonT.
                 item1 = 0.023 * Math.Pow(reynolds1, 0.8);
@@ -480,7 +477,7 @@ namespace HeatExchange
                 // Viscosity ratio between bulk and wall temperature; tw1 is the only input that
                 // varies while the wall temperatures are iterated.
                 item3 = Math.Pow(dynamicViscosity1 / dynamicViscosity1tw1, 0.14);
-                aCoeff = lambdaJacketWall * item1 * item2 * item3 * EpsilonT();
+                aCoeff = lambdaByDiameter * item1 * item2 * item3 * EpsilonT();
             }
             else if (HeatProcess1 == HeatProcesses.Condensation)
             {
@@ -957,22 +954,22 @@ namespace HeatExchange
 
         public double MaxHeatFlow()
         {
-            double jacketSurface, a1, deltaT, retVal;
+            double jacketSurface, k, deltaT, retVal;
             jacketSurface = JacketSurface();
-            a1 = HeatTransferCoefficientCalculation();
+            k = HeatTransferCoefficientCalculation();
             deltaT = DeltaTemperature();
-            retVal = jacketSurface * a1 * deltaT;
+            retVal = jacketSurface * k * deltaT;
             return retVal;
         }
 
         public double RequiredJacketSurface()
         {
-            double a1, deltaTmpr, retVal;
-            a1 = HeatTransferCoefficientCalculation();
+            double k, deltaTmpr, retVal;
+            k = HeatTransferCoefficientCalculation();
             deltaTmpr = DeltaTemperature();
             // Required surface F = Q/(K*dT); a zero K or mean temperature difference makes it
             // infinite.
-            retVal = HeatFlow() / (deltaTmpr * a1);
+            retVal = HeatFlow() / (deltaTmpr * k);
             return retVal;
         }
 
@@ -1039,7 +1036,7 @@ namespace HeatExchange
                 ts = MeanTemperature2();
                 specificHeat = SpecificHeat2(ts);
                 density = Density2(ts);
-                timeSpanSeconds = (double)_heatProcessTimeSpan.TotalSeconds;
+                timeSpanSeconds = _heatProcessTimeSpan.TotalSeconds;
                 retVal = _volume * specificHeat * deltaTemperature * density / timeSpanSeconds;
             }
             return retVal;
@@ -1069,21 +1066,21 @@ namespace HeatExchange
 
         public double JacketSurface()
         {
-            double Height_1, retVal;
-            Height_1 = 0;
+            double height, retVal;
+            height = 0;
             // Surface height depends on the mode: the approximate calculation uses whole turns
             // times ring height, the checking calculation the coil height; any other mode leaves
             // zero.
             if (CalculationType == CalculationTypes.ApproximateСalculation)
             {
-                Height_1 = RingCountByInnage() * RingHeight();
+                height = RingCountByInnage() * RingHeight();
             }
             else if (CalculationType == CalculationTypes.СheckingСalculation)
             {
-                Height_1 = Height();
+                height = Height();
             }
 
-            retVal = Math.PI * _coilingDiameter * Height_1;
+            retVal = Math.PI * _coilingDiameter * height;
             return retVal;
         }
 
