@@ -41,7 +41,7 @@ namespace HeatExchange
 			double c;
 			double Pr0;
 			double Pr1;
-			double Nu;
+			double lambdaByDiameter;
 			double Re;
 			double mean_temperature;
 
@@ -49,10 +49,9 @@ namespace HeatExchange
 			Pr0 = Prandtl1(mean_temperature);
 			Pr1 = Prandtl1(tw1);
 			Re = Reynolds1();
-			// Despite its name, Nu holds lambda/d, so the criterion product below turns into a
-			// coefficient in W/(m2*K). _equivalentDiameter is in metres, so a zero diameter yields
-			// infinity.
-			Nu = HeatConductionCoefficient1(mean_temperature)/_equivalentDiameter;
+			// lambda/d turns the criterion product below into a coefficient in W/(m2*K).
+			// _equivalentDiameter is in metres, so a zero diameter yields infinity.
+			lambdaByDiameter = HeatConductionCoefficient1(mean_temperature)/_equivalentDiameter;
 
 			a = 0.135 * Math.Pow(Re, 0.73);
 			c = Math.Pow(Pr0, 0.43);
@@ -60,7 +59,7 @@ namespace HeatExchange
 			// = 4 and Pr1 = 2 give d = 2^0.25 ≈ 1.19.
 			double d = Math.Pow(Pr0 / Pr1, 0.25);
 
-			a *= Nu * c * d;
+			a *= lambdaByDiameter * c * d;
 
 			return a;
 		}
@@ -75,7 +74,7 @@ namespace HeatExchange
 			double c;
 			double Pr0;
 			double Pr1;
-			double Nu;
+			double lambdaByDiameter;
 			double Re;
 			double mean_temperature;
 
@@ -85,13 +84,13 @@ namespace HeatExchange
 			Pr1 = Prandtl2(tw2);
 			Re = Reynolds2();
 
-			Nu = HeatConductionCoefficient2(mean_temperature)/_equivalentDiameter;
+			lambdaByDiameter = HeatConductionCoefficient2(mean_temperature)/_equivalentDiameter;
 
 			a = 0.135 * Math.Pow(Re, 0.73);
 			c = Math.Pow(Pr0, 0.43);
 			double d = Math.Pow(Pr0 / Pr1, 0.25);
 
-			a *= Nu * c * d;
+			a *= lambdaByDiameter * c * d;
 
 			return a;
 		}
@@ -111,16 +110,16 @@ namespace HeatExchange
 
 			linesFormatter.AddHeader2Line(tb, "Проверка исходных данных");
 
-			linesFormatter.AddConcatStringLine(tb, "Вещество/смесь в первом контуре является ", this.IsProduct1 == true ? "продуктом" : "теплоносителем/хладагентом");
+			linesFormatter.AddConcatStringLine(tb, "Вещество/смесь в первом контуре является ", this.IsProduct1 ? "продуктом" : "теплоносителем/хладагентом");
 			if (this.HeatProcess1 == HeatProcesses.NoAggregativeChange)
 			{
-				linesFormatter.AddVarValueLine(tb, "Находится в " + (this.IsLiquid1 == true ? "жидком" : "газообразном") + " состоянии");
+				linesFormatter.AddVarValueLine(tb, "Находится в " + (this.IsLiquid1 ? "жидком" : "газообразном") + " состоянии");
 			}
 
-			linesFormatter.AddConcatStringLine(tb, "Вещество/смесь во втором контуре является ", this.IsProduct2 == true ? "продуктом" : "теплоносителем/хладагентом");
+			linesFormatter.AddConcatStringLine(tb, "Вещество/смесь во втором контуре является ", this.IsProduct2 ? "продуктом" : "теплоносителем/хладагентом");
 			if (this.HeatProcess2 == HeatProcesses.NoAggregativeChange)
 			{
-				linesFormatter.AddVarValueLine(tb, "Находится в " + (this.IsLiquid2 == true ? "жидком" : "газообразном") + " состоянии");
+				linesFormatter.AddVarValueLine(tb, "Находится в " + (this.IsLiquid2 ? "жидком" : "газообразном") + " состоянии");
 			}
 
 			// общая базовая проверка
@@ -179,7 +178,7 @@ namespace HeatExchange
 					result = false;
 				}
 
-				linesFormatter.AddConcatStringLine(tb, "Проверка ", result == true ? "завершена успешно" : "завершена с ошибками");
+				linesFormatter.AddConcatStringLine(tb, "Проверка ", result ? "завершена успешно" : "завершена с ошибками");
 			}
 			else if (MyUtils.IsNaNOrZero(this.HeatTransferCoefficient))
 			{
@@ -297,18 +296,18 @@ namespace HeatExchange
 			const int esize = 11;
 			int j;
 
-			double[] ParameterP = new double[count];
+			double[] ParameterR = new double[count];
 			// R values in ascending order. The search loop below relies on this ordering, and
-			// turntable[i] must correspond to ParameterP[i].
-			ParameterP[count - 1] = 4.0;
-			ParameterP[count - 2] = 3.0;
-			ParameterP[count - 3] = 2.0;
-			ParameterP[count - 4] = 1.5;
-			ParameterP[count - 5] = 1.0;
-			ParameterP[count - 6] = 0.8;
-			ParameterP[count - 7] = 0.6;
-			ParameterP[count - 8] = 0.4;
-			ParameterP[count - 9] = 0.2;
+			// turntable[i] must correspond to ParameterR[i].
+			ParameterR[count - 1] = 4.0;
+			ParameterR[count - 2] = 3.0;
+			ParameterR[count - 3] = 2.0;
+			ParameterR[count - 4] = 1.5;
+			ParameterR[count - 5] = 1.0;
+			ParameterR[count - 6] = 0.8;
+			ParameterR[count - 7] = 0.6;
+			ParameterR[count - 8] = 0.4;
+			ParameterR[count - 9] = 0.2;
 
 			double EpsilonDefault = 0;
 
@@ -405,21 +404,21 @@ namespace HeatExchange
 			ep2 = 0.0;
 			P1 = -1;
 			P2 = -1;
-			p1 = ParameterP[0];
-			p2 = ParameterP[count - 1];
+			p1 = ParameterR[0];
+			p2 = ParameterR[count - 1];
 			i = 0;
 			while (i < count)
 			{
 				// P1 ends as the largest tabulated R that is ≤ R, and P2 as the smallest tabulated
 				// R that is ≥ R. An R below 0.2 leaves P1 at -1, and an R above 4 leaves P2 at -1.
-				if (p1 <= ParameterP[i] && ParameterP[i] <= R)
+				if (p1 <= ParameterR[i] && ParameterR[i] <= R)
 				{
-					p1 = ParameterP[i];
+					p1 = ParameterR[i];
 					P1 = i;
 				}
-				if (p2 >= ParameterP[i] && ParameterP[i] >= R)
+				if (p2 >= ParameterR[i] && ParameterR[i] >= R)
 				{
-					p2 = ParameterP[i];
+					p2 = ParameterR[i];
 					P2 = i;
 				}
 				i++;
@@ -508,11 +507,11 @@ namespace HeatExchange
 			P = t / R;
 			R = t;
 			t = _recalcInitialTemperature2 - _recalcFinalTemperature2;
-			result = t / R;
+			R = t / R;
 
 			// In the call below, the first argument is P and the second is R. Inside the private
 			// overload, R selects the curve and P is the abscissa.
-			result = this.EpsilonDeltaT(P, result);
+			result = this.EpsilonDeltaT(P, R);
 
 			return result;
 		}
@@ -703,7 +702,7 @@ namespace HeatExchange
 		/// Copies the plate-specific fields in their SI units. The base copy handles the common
 		/// data.
 		/// </summary>
-		public Plate(Plate orgPlate) : base((BasicHeatExchanger)orgPlate)
+		public Plate(Plate orgPlate) : base(orgPlate)
 		{
 			this._equivalentDiameter = orgPlate._equivalentDiameter;
 			this._flowArea = orgPlate._flowArea;
