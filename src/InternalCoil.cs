@@ -188,10 +188,10 @@ namespace HeatExchange
         /// </summary>
         public double RingCountByInnage()
         {
-            double req_cat_cy;
+            double requiredArea;
             double res = 0.0;
-            req_cat_cy = RequiredHeatTransferArea();
-            res = req_cat_cy / OneRingSurface();
+            requiredArea = RequiredHeatTransferArea();
+            res = requiredArea / OneRingSurface();
             return Ceiling(res);
         }
         public double RequiredCoilLength()
@@ -290,13 +290,13 @@ namespace HeatExchange
         public double CondensateMassFlow()
         {
             double res;
-            double r1, tk, hkr;
+            double heatFlow, tk, r;
             tk = InterpBoilingTemperature1();
-            hkr = SpecificHeatOfEvaporation1(tk);
-            r1 = HeatFlow();
+            r = SpecificHeatOfEvaporation1(tk);
+            heatFlow = HeatFlow();
             // For condensation, the condensate flow is the heat flow divided by the latent heat at
             // the boiling temperature. Example: 226000 W / 2260000 J/kg = 0.1 kg/s.
-            res = r1 / hkr;
+            res = heatFlow / r;
             return res;
         }
         public double CondensateReynolds()
@@ -523,24 +523,24 @@ namespace HeatExchange
             double res = 0.0;
             if (HeatProcess1 == HeatProcesses.NoAggregativeChange)
             {
-                double da1, pr1, Da1, prw1, mu1_at_tak, muw1_at_tw1, mu_res, lymbda1, delta_t;
+                double re1, pr1, reFactor, prFactor, mu1_at_tak, muw1_at_tw1, mu_res, lymbda1, lambdaByDiameter;
                 double tak = MeanTemperature1();
-                da1 = Reynolds1();
+                re1 = Reynolds1();
                 pr1 = Prandtl1(tak);
                 lymbda1 = HeatConductionCoefficient1(tak);
                 // λ/d, with the inner tube diameter as the length scale, as in Reynolds1. It scales
                 // the Nusselt number into a heat transfer coefficient.
-                delta_t = lymbda1 / EquivalentDiameter();
+                lambdaByDiameter = lymbda1 / EquivalentDiameter();
                 // Single-phase turbulent relation: Nu = 0.023·Re^0.8·Pr^0.33·(μ/μw)^0.14,
                 // multiplied by the curvature factor EpsilonT.
-                Da1 = 0.023 * Pow(da1, 0.8);
-                prw1 = Pow(pr1, 0.33);
+                reFactor = 0.023 * Pow(re1, 0.8);
+                prFactor = Pow(pr1, 0.33);
                 mu1_at_tak = DynamicViscosity1(tak);
                 muw1_at_tw1 = DynamicViscosity1(tw1);
                 // Viscosity correction between the bulk temperature and the wall temperature. It
                 // is the only part of the expression that depends on tw1.
                 mu_res = Pow(mu1_at_tak / muw1_at_tw1, 0.14);
-                res = delta_t * Da1 * prw1 * mu_res * EpsilonT();
+                res = lambdaByDiameter * reFactor * prFactor * mu_res * EpsilonT();
             }
             else if (HeatProcess1 == HeatProcesses.Condensation)
             {
@@ -592,8 +592,8 @@ namespace HeatExchange
 
         public override double Alpha2(double tw2)
         {
-            double res, Gr2, Re2, mu;
-            double prw2, pr, a0, a1, b0;
+            double res, Gr2, grPr, mu;
+            double pr2, prW2, a0, a1, b0;
             double[] koeff = new double[2];
             res = 0.0;
             double tak = 0.0;
@@ -614,18 +614,18 @@ namespace HeatExchange
             {
                 tak = MeanTemperature2();
                 double taw = 0.5 * (tak + tw2);
-                prw2 = Prandtl2(taw);
-                pr = Prandtl2(tw2);
+                pr2 = Prandtl2(taw);
+                prW2 = Prandtl2(tw2);
                 Gr2 = Grashof2(tw2);
-                // Re2 holds the product Gr·Pr here, the Rayleigh number. The 500 and 2e7 bounds
-                // pick the free-convection coefficient pair.
-                Re2 = Gr2 * prw2;
-                if (Re2 <= 500)
+                // grPr is the product Gr·Pr, the Rayleigh number. The 500 and 2e7 bounds pick the
+                // free-convection coefficient pair.
+                grPr = Gr2 * pr2;
+                if (grPr <= 500)
                 {
                     koeff[0] = 1.18;
                     koeff[1] = 0.125;
                 }
-                else if (Re2 > 500 && Re2 <= 2e+7)
+                else if (grPr > 500 && grPr <= 2e+7)
                 {
                     koeff[0] = 0.54;
                     koeff[1] = 0.25;
@@ -638,10 +638,10 @@ namespace HeatExchange
                 // Free convection uses the coil height as the characteristic length, so this path
                 // also depends on the entered turn count and step.
                 a0 = HeatConductionCoefficient2(taw) / (Height());
-                a1 = koeff[0] * Pow(Re2, koeff[1]);
+                a1 = koeff[0] * Pow(grPr, koeff[1]);
                 // Prandtl correction between the film temperature and the wall temperature, to the
                 // power 0.25.
-                b0 = Pow(prw2 / pr, 0.25);
+                b0 = Pow(pr2 / prW2, 0.25);
                 res = a0 * a1 * b0;
             }
             return res;
@@ -649,7 +649,7 @@ namespace HeatExchange
         void AddAlphaEquation(RichTextBox tb, LinesFormatter linesFormatter)
         {
             double Re1;
-            double pr2, gr2, re2;
+            double pr2, gr2, grPr;
             // The image stays null if HeatProcess1 is neither single-phase nor condensation.
             System.Drawing.Image myImg = null;
             Re1 = Reynolds1();
@@ -685,12 +685,12 @@ namespace HeatExchange
                 linesFormatter.AddVarValueLine(tb, "Источник: Методы расчетов процессов и аппаратов химической технологии (примеры и задачи): Учеб. пособие для вузов/ П.Г. Романков и др. - СПб: Химия, 1993. -с.134");
                 pr2 = Prandtl2(0.5 * (MeanTemperature2() + _wallTemperature2));
                 gr2 = Grashof2(_wallTemperature2);
-                re2 = gr2 * pr2;
+                grPr = gr2 * pr2;
                 // These are the same 500 and 2e7 bounds as in Alpha2, so the image shown matches
                 // the coefficient pair chosen there.
-                if (re2 <= 500)
+                if (grPr <= 500)
                     myImg = Properties.Resources.FreeConvectionA;
-                else if (re2 > 500 && re2 <= 2e+7)
+                else if (grPr > 500 && grPr <= 2e+7)
                     myImg = Properties.Resources.FreeConvectionB;
                 else
                     myImg = Properties.Resources.FreeConvectionC;
