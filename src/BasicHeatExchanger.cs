@@ -2322,19 +2322,19 @@ namespace HeatExchange
                     if (HeatProcess1 == HeatProcesses.NoAggregativeChange)
                     {
                         _recalcMassFlow1 = _massFlow1;
-                            tc = _recalcInitialTemperature1;
+                        tc = _recalcInitialTemperature1;
                         if (IsForwardFlow)
                         {
-                                                    td = _recalcFinalTemperature2;
+                            td = _recalcFinalTemperature2;
                         }
                         else
                         {
-                                                    td = _recalcInitialTemperature2;
+                            td = _recalcInitialTemperature2;
                         }
-                            // Bisection searches the outlet temperature between the own inlet and
-                            // the opposite stream's temperature at that end, so the result cannot
-                            // cross it. The opposite temperatures must already be set above.
-                            _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
+                        // Bisection searches the outlet temperature between the own inlet and
+                        // the opposite stream's temperature at that end, so the result cannot
+                        // cross it. The opposite temperatures must already be set above.
+                        _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
                             new NumericalCalculations.OneVariableFunction(DefineT12));
                         return;
                     }
@@ -2471,17 +2471,17 @@ namespace HeatExchange
                     if (HeatProcess1 == HeatProcesses.NoAggregativeChange)
                     {
                         _recalcMassFlow1 = _massFlow1;
-							            tc = _recalcInitialTemperature1;
+                        tc = _recalcInitialTemperature1;
                         if (IsForwardFlow)
                         {
-													            td = _recalcFinalTemperature2;
+                            td = _recalcFinalTemperature2;
                         }
                         else
                         {
-													            td = _recalcInitialTemperature2;
+                            td = _recalcInitialTemperature2;
                         }
-							            // Same search as in the coil branch, with product 2 given.
-							            _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
+                        // Same search as in the coil branch, with product 2 given.
+                        _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
                                                                                     new NumericalCalculations.OneVariableFunction(DefineT12));
                         return;
                     }
