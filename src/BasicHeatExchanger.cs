@@ -2183,9 +2183,9 @@ namespace HeatExchange
             // Both faces use the same tw, so this is the thin-wall balance alpha1·Δt1 =
             // alpha2·Δt2.
             CalcDeltaT(tw, tw, out deltaTw1, out deltaTw2, out deltaTw);
-            double a1 = Alpha1(tw) * deltaTw1;
-            double a2 = Alpha2(tw) * deltaTw2;
-            res = a1 - a2;
+            double q1 = Alpha1(tw) * deltaTw1;
+            double q2 = Alpha2(tw) * deltaTw2;
+            res = q1 - q2;
             return res;
         }
 
@@ -2587,9 +2587,7 @@ namespace HeatExchange
                 // The field holds the coefficient in the base unit. With UseMiscUnit the shown
                 // value is the stored value divided by k. For example, a stored 1163 is shown as
                 // 1000.
-                double D = System.Math.Round(_heatTransferCoefficient / k,3);
-
-                return D;
+                return System.Math.Round(_heatTransferCoefficient / k,3);
             }
             set
             {
