@@ -755,7 +755,7 @@ namespace HeatExchange
                     }
                 }
                 reader.Close();
-                linesFormatter.AddVarValueLine(tb, "Количество найденных теплообменников, [шт.]", (double)matchCount);
+                linesFormatter.AddVarValueLine(tb, "Количество найденных теплообменников, [шт.]", matchCount);
             }
         }
 
