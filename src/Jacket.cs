@@ -462,7 +462,7 @@ namespace HeatExchange
             if (HeatProcess1 == HeatProcesses.NoAggregativeChange)
             {
                 double meanTemperature1, reynolds1, prandtl1, lambdaByDiameter, epsilonT,
-                    dynamicViscosity1, dynamicViscosity1tw1, item1, item2, item3;
+                    dynamicViscosity1, dynamicViscosity1tw1, reFactor, prFactor, muFactor;
 
                 meanTemperature1 = MeanTemperature1();
                 reynolds1 = Reynolds1();
@@ -470,14 +470,14 @@ namespace HeatExchange
                 lambdaByDiameter = HeatConductionCoefficient1(meanTemperature1) / EquivalentDiameter();
                 // Forced turbulent flow: Nu = 0.023 Re^0.8 Pr^0.33 (mu/mu_w)^0.14, scaled by
                 // lambda/d_e and the curvature factor EpsilonT.
-                item1 = 0.023 * Math.Pow(reynolds1, 0.8);
-                item2 = Math.Pow(prandtl1, 0.33);
+                reFactor = 0.023 * Math.Pow(reynolds1, 0.8);
+                prFactor = Math.Pow(prandtl1, 0.33);
                 dynamicViscosity1 = DynamicViscosity1(meanTemperature1);
                 dynamicViscosity1tw1 = DynamicViscosity1(tw1);
                 // Viscosity ratio between bulk and wall temperature; tw1 is the only input that
                 // varies while the wall temperatures are iterated.
-                item3 = Math.Pow(dynamicViscosity1 / dynamicViscosity1tw1, 0.14);
-                aCoeff = lambdaByDiameter * item1 * item2 * item3 * EpsilonT();
+                muFactor = Math.Pow(dynamicViscosity1 / dynamicViscosity1tw1, 0.14);
+                aCoeff = lambdaByDiameter * reFactor * prFactor * muFactor * EpsilonT();
             }
             else if (HeatProcess1 == HeatProcesses.Condensation)
             {
@@ -923,19 +923,19 @@ namespace HeatExchange
         public double EquivalentWallThickness()
         {
             double retVal = 0,
-            item1, item2, item3, item4, item5;
-            item1 = JacketL2();
-            item5 = _wallThickness;
+            l2, halfPitch, halfGap, denominator, wallThickness;
+            l2 = JacketL2();
+            wallThickness = _wallThickness;
             // The approximate calculation derives the pitch from the fill height.
-            item3 = ((CalculationType == CalculationTypes.ApproximateСalculation ? CoilingStepByInnage() : _coilingStep) - item1) / 2;
-            item2 = item3 + item1 / 2;
-            // Equivalent wall thickness of a finned strip: the half pitch between turns (item3)
-            // acts as a fin from the contact width L2 over the vessel wall thickness item5. With
-            // _coilingStep equal to L2, item3 is zero and the logarithm is ln(1) = 0.
-            item4 = item1 / 2 / item5 + Math.Log((item3 + Math.Sqrt(item3 * item3 + item5 * item5)) / item5);
+            halfGap = ((CalculationType == CalculationTypes.ApproximateСalculation ? CoilingStepByInnage() : _coilingStep) - l2) / 2;
+            halfPitch = halfGap + l2 / 2;
+            // Equivalent wall thickness of a finned strip: half the gap between turns (halfGap)
+            // acts as a fin from the contact width L2 over the vessel wall thickness. With
+            // _coilingStep equal to L2, halfGap is zero and the logarithm is ln(1) = 0.
+            denominator = l2 / 2 / wallThickness + Math.Log((halfGap + Math.Sqrt(halfGap * halfGap + wallThickness * wallThickness)) / wallThickness);
             // Result is stored in RecalcWallThickness before the wall temperatures are solved, so
             // it replaces the bare vessel wall thickness in the heat-transfer sums.
-            retVal = item2 / item4;
+            retVal = halfPitch / denominator;
             return retVal;
         }
 
