@@ -2183,9 +2183,9 @@ namespace HeatExchange
             // Both faces use the same tw, so this is the thin-wall balance alpha1·Δt1 =
             // alpha2·Δt2.
             CalcDeltaT(tw, tw, out deltaTw1, out deltaTw2, out deltaTw);
-            double a1 = Alpha1(tw) * deltaTw1;
-            double a2 = Alpha2(tw) * deltaTw2;
-            res = a1 - a2;
+            double q1 = Alpha1(tw) * deltaTw1;
+            double q2 = Alpha2(tw) * deltaTw2;
+            res = q1 - q2;
             return res;
         }
 
@@ -2322,19 +2322,19 @@ namespace HeatExchange
                     if (HeatProcess1 == HeatProcesses.NoAggregativeChange)
                     {
                         _recalcMassFlow1 = _massFlow1;
-                            tc = _recalcInitialTemperature1;
+                        tc = _recalcInitialTemperature1;
                         if (IsForwardFlow)
                         {
-                                                    td = _recalcFinalTemperature2;
+                            td = _recalcFinalTemperature2;
                         }
                         else
                         {
-                                                    td = _recalcInitialTemperature2;
+                            td = _recalcInitialTemperature2;
                         }
-                            // Bisection searches the outlet temperature between the own inlet and
-                            // the opposite stream's temperature at that end, so the result cannot
-                            // cross it. The opposite temperatures must already be set above.
-                            _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
+                        // Bisection searches the outlet temperature between the own inlet and
+                        // the opposite stream's temperature at that end, so the result cannot
+                        // cross it. The opposite temperatures must already be set above.
+                        _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
                             new NumericalCalculations.OneVariableFunction(DefineT12));
                         return;
                     }
@@ -2471,17 +2471,17 @@ namespace HeatExchange
                     if (HeatProcess1 == HeatProcesses.NoAggregativeChange)
                     {
                         _recalcMassFlow1 = _massFlow1;
-							            tc = _recalcInitialTemperature1;
+                        tc = _recalcInitialTemperature1;
                         if (IsForwardFlow)
                         {
-													            td = _recalcFinalTemperature2;
+                            td = _recalcFinalTemperature2;
                         }
                         else
                         {
-													            td = _recalcInitialTemperature2;
+                            td = _recalcInitialTemperature2;
                         }
-							            // Same search as in the coil branch, with product 2 given.
-							            _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
+                        // Same search as in the coil branch, with product 2 given.
+                        _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
                                                                                     new NumericalCalculations.OneVariableFunction(DefineT12));
                         return;
                     }
@@ -2587,9 +2587,7 @@ namespace HeatExchange
                 // The field holds the coefficient in the base unit. With UseMiscUnit the shown
                 // value is the stored value divided by k. For example, a stored 1163 is shown as
                 // 1000.
-                double D = System.Math.Round(_heatTransferCoefficient / k,3);
-
-                return D;
+                return System.Math.Round(_heatTransferCoefficient / k,3);
             }
             set
             {

@@ -755,7 +755,7 @@ namespace HeatExchange
                     }
                 }
                 reader.Close();
-                linesFormatter.AddVarValueLine(tb, "Количество найденных теплообменников, [шт.]", (double)matchCount);
+                linesFormatter.AddVarValueLine(tb, "Количество найденных теплообменников, [шт.]", matchCount);
             }
         }
 
@@ -949,16 +949,15 @@ namespace HeatExchange
             }
             else if (HeatProcess1 == HeatProcesses.Condensation && IsVertical == false) // Конденсация горизонтальная
             {
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T, BaseL, BaseR;
+                double TNq, r, rho, lambda, mu, dlt_T, BaseL, BaseR;
                 
                 TNq = InterpBoilingTemperature1();
 
-                // These local names are reused: rhol holds the latent heat and rhov the density.
-                // Together the formula uses r·ρ²·λ³·g / (μ·ΔT·d).
-                rhol = SpecificHeatOfEvaporation1(TNq);
-                rhov = Density1(TNq);
-                GAMMAh = HeatConductionCoefficient1(TNq);
-                ldmD = DynamicViscosity1(TNq);
+                // The formula uses r·ρ²·λ³·g / (μ·ΔT·d).
+                r = SpecificHeatOfEvaporation1(TNq);
+                rho = Density1(TNq);
+                lambda = HeatConductionCoefficient1(TNq);
+                mu = DynamicViscosity1(TNq);
 
                 dlt_T = TNq - tw1;
                 // A wall temperature at or above saturation would make the quarter power zero or
@@ -966,8 +965,8 @@ namespace HeatExchange
                 if (dlt_T <= 0.0)
                     dlt_T = 0.001;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
-                BaseR = ldmD * dlt_T * TubeInternalDiameter;
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
+                BaseR = mu * dlt_T * TubeInternalDiameter;
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
@@ -975,14 +974,14 @@ namespace HeatExchange
             }
             else if (HeatProcess1 == HeatProcesses.Condensation && IsVertical == true) // Конденсация вертикальная
             {
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T;
+                double TNq, r, rho, lambda, mu, dlt_T;
 
                 TNq = InterpBoilingTemperature1();
 
-                rhol = SpecificHeatOfEvaporation1(TNq);
-                rhov = Density1(TNq);
-                GAMMAh = HeatConductionCoefficient1(TNq);
-                ldmD = DynamicViscosity1(TNq);
+                r = SpecificHeatOfEvaporation1(TNq);
+                rho = Density1(TNq);
+                lambda = HeatConductionCoefficient1(TNq);
+                mu = DynamicViscosity1(TNq);
 
                 dlt_T = TNq - tw1;
                 if (dlt_T <= 0.0)
@@ -990,10 +989,10 @@ namespace HeatExchange
 
                 double BaseL, BaseR;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
                 // Vertical condensation uses the tube length in m, not the diameter. Validation
                 // therefore requires Length for a vertical unit.
-                BaseR = ldmD * dlt_T * (Length/1000.0);
+                BaseR = mu * dlt_T * (Length/1000.0);
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
@@ -1078,21 +1077,21 @@ namespace HeatExchange
             else if (HeatProcess2 == HeatProcesses.Condensation && IsVertical == false) // Конденсация горизонтальная
             {
                 // Методы расчетов процессов и аппаратов химической технологии (примеры и задачи): Учеб. пособие для вузов/ П.Г. Романков и др. - СПб: Химия, 1993.  с.135,136
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T, BaseL, BaseR;
+                double TNq, r, rho, lambda, mu, dlt_T, BaseL, BaseR;
 
                 TNq = InterpBoilingTemperature2();
 
-                rhol = SpecificHeatOfEvaporation2(TNq);
-                rhov = Density2(TNq);
-                GAMMAh = HeatConductionCoefficient2(TNq);
-                ldmD = DynamicViscosity2(TNq);
+                r = SpecificHeatOfEvaporation2(TNq);
+                rho = Density2(TNq);
+                lambda = HeatConductionCoefficient2(TNq);
+                mu = DynamicViscosity2(TNq);
 
                 dlt_T = TNq - tw2;
                 if (dlt_T <= 0.0)
                     dlt_T = 0.001;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
-                BaseR = ldmD * dlt_T * (TubeExternalDiameter / 1000.0);
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
+                BaseR = mu * dlt_T * (TubeExternalDiameter / 1000.0);
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
@@ -1103,14 +1102,14 @@ namespace HeatExchange
             }
             else if (HeatProcess2 == HeatProcesses.Condensation && IsVertical == true) // Конденсация вертикальная
             {
-                double TNq, rhol, rhov, GAMMAh, ldmD, dlt_T;
+                double TNq, r, rho, lambda, mu, dlt_T;
 
                 TNq = InterpBoilingTemperature2();
 
-                rhol = SpecificHeatOfEvaporation2(TNq);
-                rhov = Density2(TNq);
-                GAMMAh = HeatConductionCoefficient2(TNq);
-                ldmD = DynamicViscosity2(TNq);
+                r = SpecificHeatOfEvaporation2(TNq);
+                rho = Density2(TNq);
+                lambda = HeatConductionCoefficient2(TNq);
+                mu = DynamicViscosity2(TNq);
 
                 dlt_T = TNq - tw2;
                 if (dlt_T <= 0.0)
@@ -1118,8 +1117,8 @@ namespace HeatExchange
 
                 double BaseL, BaseR;
 
-                BaseL = rhol * rhov * rhov * GAMMAh * GAMMAh * GAMMAh * g;
-                BaseR = ldmD * dlt_T * (Length / 1000.0);
+                BaseL = r * rho * rho * lambda * lambda * lambda * g;
+                BaseR = mu * dlt_T * (Length / 1000.0);
 
                 result = Math.Pow(BaseL / BaseR, 0.25);
 
@@ -1433,24 +1432,24 @@ namespace HeatExchange
 
         /// <summary>
         /// Same P/R construction as the multi-stage block, but from this instance's recalculated
-        /// temperatures. dT1 is P and dlT2 is R.
+        /// temperatures.
         /// </summary>
         public double EpsilonDeltaT()
         {
-            double E, dT1, dT2, dlT1, dlT2;
+            double E, P, dT2, dlT1, R;
 
             dlT1 = _recalcFinalTemperature2 - _recalcInitialTemperature2;
             dT2 = _recalcInitialTemperature1 - _recalcInitialTemperature2;
 
-            dT1 = dlT1 / dT2;
+            P = dlT1 / dT2;
 
             // dT2 is reused as the coolant temperature rise, which becomes the denominator of R.
             dT2 = dlT1;
             dlT1 = _recalcInitialTemperature1 - _recalcFinalTemperature1;
 
-            dlT2 = dlT1 / dT2;
+            R = dlT1 / dT2;
 
-            E = EpsilonDeltaT(dT1, dlT2);
+            E = EpsilonDeltaT(P, R);
 
             return E;
         }
