@@ -30,7 +30,7 @@ namespace HeatExchange
         #region Поля Output
         double _ringCount;          //Число витков
         #endregion
-        #region Backup
+        #region Constructors
         public InternalCoil()
         {
             _wallThickness = Double.NaN;
