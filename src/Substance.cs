@@ -107,7 +107,7 @@ namespace HeatExchange
             _substanceType = 0;
             _substanceDbName = string.Empty;
 
-            AllocateСharactSet();
+            AllocateCharactSet();
         }
 
         public Substance(int substanceType)
@@ -117,7 +117,7 @@ namespace HeatExchange
             _substanceType = substanceType;
             _substanceDbName = string.Empty;
 
-            AllocateСharactSet();
+            AllocateCharactSet();
         }
 
         public void ReadCharacteristicsFromDB(OleDbConnection DbConnection)
@@ -177,7 +177,7 @@ namespace HeatExchange
             }
         }
 
-        private void AllocateСharactSet()
+        private void AllocateCharactSet()
         {
             // Types 0 and 1 get the full fluid set; any other type gets only thermal conductivity
             // versus temperature.
@@ -299,17 +299,17 @@ namespace HeatExchange
             return foulingHeatResistance;
         }
 
-        public double LiqidCoefficientOfCubicalExpansion(double t)
+        public double LiquidCoefficientOfCubicalExpansion(double t)
         {
-            double liqidCoefficientOfCubicalExpansion = InterpValue(CharacteristicsCode.beta, t);
+            double liquidCoefficientOfCubicalExpansion = InterpValue(CharacteristicsCode.beta, t);
 
-            if (double.IsNaN(liqidCoefficientOfCubicalExpansion))
+            if (double.IsNaN(liquidCoefficientOfCubicalExpansion))
             {
                 // When no data is present the liquid falls back to 0.001 per degree.
-                liqidCoefficientOfCubicalExpansion = 0.001;
+                liquidCoefficientOfCubicalExpansion = 0.001;
             }
 
-            return liqidCoefficientOfCubicalExpansion;
+            return liquidCoefficientOfCubicalExpansion;
         }
 
         public double GasCoefficientOfCubicalExpansion(double t)
