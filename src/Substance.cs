@@ -318,9 +318,9 @@ namespace HeatExchange
 
             // Ideal-gas estimate 1/T in kelvin, e.g. t = 26.85 °C gives 1/300 ≈ 0.00333. At absolute
             // zero, t == -273.15, the NaN is returned unchanged.
-            if ((double.IsNaN(gasCoefficientOfCubicalExpansion)) && !(t == -273.15))
+            if ((double.IsNaN(gasCoefficientOfCubicalExpansion)) && !(t == -BasicHeatExchanger.TK))
             {
-                gasCoefficientOfCubicalExpansion = 1 / (t + 273.15);
+                gasCoefficientOfCubicalExpansion = 1 / (t + BasicHeatExchanger.TK);
             }
 
             return gasCoefficientOfCubicalExpansion;
