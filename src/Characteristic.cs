@@ -158,11 +158,9 @@ namespace HeatExchange
         {
             get
             {
-                string UnitName;
                 // The unit name follows the same UseMiscUnit flag as the conversions, so the label
                 // always matches the displayed numbers.
-                UnitName = _useMiscUnit ? _miscUnitName : _baseUnitName;
-                return UnitName;
+                return _useMiscUnit ? _miscUnitName : _baseUnitName;
             }
         }
         //Справочное значение зависимой характеристики из таблиц
@@ -272,8 +270,7 @@ namespace HeatExchange
             // what is stored.
             get 
             {
-                double ResultValue = ConvertToMisc(_dependentPointCharactValue);
-                return ResultValue;
+                return ConvertToMisc(_dependentPointCharactValue);
             }
             
             // User input arrives in the current display units and is stored in base units. Set

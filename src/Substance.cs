@@ -226,64 +226,36 @@ namespace HeatExchange
 
         public double LiquidDensity(double t)
         {
-            double liquidDensity;
-
-            liquidDensity = InterpValue(CharacteristicsCode.ro, t);
-
-            return liquidDensity;
+            return InterpValue(CharacteristicsCode.ro, t);
         }
 
         public double GasDensity(double t)
         {
-            double gasDensity;
-
-            gasDensity = InterpValue(CharacteristicsCode.ro_p, t);
-
-            return gasDensity;
+            return InterpValue(CharacteristicsCode.ro_p, t);
         }
         public double LiquidDynamicViscosity(double t)
         {
-            double liquidDynamicViscosity;
-
-            liquidDynamicViscosity = InterpValue(CharacteristicsCode.mu, t);
-
-            return liquidDynamicViscosity;
+            return InterpValue(CharacteristicsCode.mu, t);
         }
 
         public double GasDynamicViscosity(double t)
         {
-            double gasDynamicViscosity;
-
-            gasDynamicViscosity = InterpValue(CharacteristicsCode.mu_p, t);
-
-            return gasDynamicViscosity;
+            return InterpValue(CharacteristicsCode.mu_p, t);
         }
 
         public double BoilingTemperature(double p)
         {
-            double boilingTemperature;
-
-            boilingTemperature = InterpValue(CharacteristicsCode.T, p);
-
-            return boilingTemperature;
+            return InterpValue(CharacteristicsCode.T, p);
         }
 
         public double SpecificHeatOfEvaporation(double t)
         {
-            double specificHeatOfEvaporation;
-
-            specificHeatOfEvaporation = InterpValue(CharacteristicsCode.r, t);
-
-            return specificHeatOfEvaporation;
+            return InterpValue(CharacteristicsCode.r, t);
         }
 
         public double SurfaceTensionCoefficient(double t)
         {
-            double surfaceTensionCoefficient;
-
-            surfaceTensionCoefficient = InterpValue(CharacteristicsCode.sigma, t);
-
-            return surfaceTensionCoefficient;
+            return InterpValue(CharacteristicsCode.sigma, t);
         }
 
         public double FoulingHeatResistance()
@@ -328,47 +300,27 @@ namespace HeatExchange
 
         public double LiquidHeatConductionCoefficient(double t)
         {
-            double liquidHeatConductionCoefficient;
-
-            liquidHeatConductionCoefficient = InterpValue(CharacteristicsCode.lambda, t);
-
-            return liquidHeatConductionCoefficient;
+            return InterpValue(CharacteristicsCode.lambda, t);
         }
 
         public double GasHeatConductionCoefficient(double t)
         {
-            double gasHeatConductionCoefficient;
-
-            gasHeatConductionCoefficient = InterpValue(CharacteristicsCode.lambda_p, t);
-
-            return gasHeatConductionCoefficient;
+            return InterpValue(CharacteristicsCode.lambda_p, t);
         }
 
         public double LiquidSpecificHeat(double t)
         {
-            double liquidSpecificHeat;
-
-            liquidSpecificHeat = InterpValue(CharacteristicsCode.c, t);
- 
-            return liquidSpecificHeat;
+            return InterpValue(CharacteristicsCode.c, t);
         }
 
         public double GasSpecificHeat(double t)
         {
-            double gasSpecificHeat;
-
-            gasSpecificHeat = InterpValue(CharacteristicsCode.c_p, t);
-            
-            return gasSpecificHeat;
+            return InterpValue(CharacteristicsCode.c_p, t);
         }
 
         public double BoilingPressure(double t)
         {
-            double boilingPressure;
-
-            boilingPressure = InterpValue(CharacteristicsCode.P, t);
-
-            return boilingPressure;
+            return InterpValue(CharacteristicsCode.P, t);
         }
 
         /// <summary>
