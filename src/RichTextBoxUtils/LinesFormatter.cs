@@ -1343,7 +1343,7 @@ namespace HeatExchange.RichTextBoxUtils
                 AddVarValueLine(tb, "Наружный диаметр труб, мм:", charact.TubeDiameter);
 
                 // Число ходов по трубам
-                AddVarValueLine(tb, "Число ходов по трубам:", (double)charact.PassesNumber);
+                AddVarValueLine(tb, "Число ходов по трубам:", charact.PassesNumber);
 
                 // Площадь проходного сечения одного хода по трубам
                 AddVarValueLine(tb, "Площадь проходного сечения одного хода по трубам, м.кв.:", charact.TubeFlowArea);
@@ -1358,7 +1358,7 @@ namespace HeatExchange.RichTextBoxUtils
                 AddVarValueLine(tb, "Расположение труб в трубной решетке:", charact.TubeLayoutID == 1 ? "Шахматное" : "Рядное");
 
                 // Максимальное число рядов труб по диагонали
-                AddVarValueLine(tb, "Максимальное число рядов труб:", (double)charact.TubeLayersNumber);
+                AddVarValueLine(tb, "Максимальное число рядов труб:", charact.TubeLayersNumber);
             }
         }
     }
