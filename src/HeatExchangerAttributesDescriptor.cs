@@ -1502,7 +1502,7 @@ namespace HeatExchange
                         if (string.Equals(GetType().Name, "Jacket"))
                         {
                             attrList.Add(new BrowsableAttribute(true));
-                            attrList.Add(new CategoryAttribute(_insulationCategories));
+                            attrList.Add(new CategoryAttribute(_insulationCategory));
                             attrList.Add(new PropertyOrderAttribute(20));
                             attrList.Add(new DisplayNameAttribute("Температура изоляции, [гр.С]"));
                             attrList.Add(new DescriptionAttribute("Температура внешнего слоя изоляции, [гр.С]"));
@@ -1517,7 +1517,7 @@ namespace HeatExchange
                         if (string.Equals(GetType().Name, "Jacket"))
                         {
                             attrList.Add(new BrowsableAttribute(true));
-                            attrList.Add(new CategoryAttribute(_insulationCategories));
+                            attrList.Add(new CategoryAttribute(_insulationCategory));
                             attrList.Add(new PropertyOrderAttribute(10));
                             attrList.Add(new DisplayNameAttribute("Материал изоляции, [мм]"));
                             attrList.Add(new DescriptionAttribute("Материал изоляции рубашки, [мм]"));
@@ -1631,7 +1631,7 @@ namespace HeatExchange
                         if (string.Equals(GetType().Name, "Jacket"))
                         {
                             attrList.Add(new BrowsableAttribute(true));
-                            attrList.Add(new CategoryAttribute(_insulationCategories));
+                            attrList.Add(new CategoryAttribute(_insulationCategory));
                             attrList.Add(new PropertyOrderAttribute(25));
                             attrList.Add(new DisplayNameAttribute("Температура окружающей среды, [гр.С]"));
                             attrList.Add(new DescriptionAttribute("Температура окружающей среды, [гр.С]"));
@@ -1966,7 +1966,7 @@ namespace HeatExchange
         /// with "4." so they sort into the same position.
         /// </summary>
         static private string[] _apparatCategories = new string[] { "4. Теплообменник", "4. Аппарат с теплообменным устр-вом" };
-        static private string _insulationCategories = "5. Изоляция рубашки";
+        static private string _insulationCategory = "5. Изоляция рубашки";
         /// <summary>
         /// Both entries are identical, so the Jacket branches that choose index 1 show the same
         /// group as the others.
