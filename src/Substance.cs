@@ -107,7 +107,7 @@ namespace HeatExchange
             _substanceType = 0;
             _substanceDbName = string.Empty;
 
-            AllocateСharactSet();
+            AllocateCharactSet();
         }
 
         public Substance(int substanceType)
@@ -117,7 +117,7 @@ namespace HeatExchange
             _substanceType = substanceType;
             _substanceDbName = string.Empty;
 
-            AllocateСharactSet();
+            AllocateCharactSet();
         }
 
         public void ReadCharacteristicsFromDB(OleDbConnection DbConnection)
@@ -177,7 +177,7 @@ namespace HeatExchange
             }
         }
 
-        private void AllocateСharactSet()
+        private void AllocateCharactSet()
         {
             // Types 0 and 1 get the full fluid set; any other type gets only thermal conductivity
             // versus temperature.
@@ -226,64 +226,36 @@ namespace HeatExchange
 
         public double LiquidDensity(double t)
         {
-            double liquidDensity;
-
-            liquidDensity = InterpValue(CharacteristicsCode.ro, t);
-
-            return liquidDensity;
+            return InterpValue(CharacteristicsCode.ro, t);
         }
 
         public double GasDensity(double t)
         {
-            double gasDensity;
-
-            gasDensity = InterpValue(CharacteristicsCode.ro_p, t);
-
-            return gasDensity;
+            return InterpValue(CharacteristicsCode.ro_p, t);
         }
         public double LiquidDynamicViscosity(double t)
         {
-            double liquidDynamicViscosity;
-
-            liquidDynamicViscosity = InterpValue(CharacteristicsCode.mu, t);
-
-            return liquidDynamicViscosity;
+            return InterpValue(CharacteristicsCode.mu, t);
         }
 
         public double GasDynamicViscosity(double t)
         {
-            double gasDynamicViscosity;
-
-            gasDynamicViscosity = InterpValue(CharacteristicsCode.mu_p, t);
-
-            return gasDynamicViscosity;
+            return InterpValue(CharacteristicsCode.mu_p, t);
         }
 
         public double BoilingTemperature(double p)
         {
-            double boilingTemperature;
-
-            boilingTemperature = InterpValue(CharacteristicsCode.T, p);
-
-            return boilingTemperature;
+            return InterpValue(CharacteristicsCode.T, p);
         }
 
         public double SpecificHeatOfEvaporation(double t)
         {
-            double specificHeatOfEvaporation;
-
-            specificHeatOfEvaporation = InterpValue(CharacteristicsCode.r, t);
-
-            return specificHeatOfEvaporation;
+            return InterpValue(CharacteristicsCode.r, t);
         }
 
         public double SurfaceTensionCoefficient(double t)
         {
-            double surfaceTensionCoefficient;
-
-            surfaceTensionCoefficient = InterpValue(CharacteristicsCode.sigma, t);
-
-            return surfaceTensionCoefficient;
+            return InterpValue(CharacteristicsCode.sigma, t);
         }
 
         public double FoulingHeatResistance()
@@ -299,17 +271,17 @@ namespace HeatExchange
             return foulingHeatResistance;
         }
 
-        public double LiqidCoefficientOfCubicalExpansion(double t)
+        public double LiquidCoefficientOfCubicalExpansion(double t)
         {
-            double liqidCoefficientOfCubicalExpansion = InterpValue(CharacteristicsCode.beta, t);
+            double liquidCoefficientOfCubicalExpansion = InterpValue(CharacteristicsCode.beta, t);
 
-            if (double.IsNaN(liqidCoefficientOfCubicalExpansion))
+            if (double.IsNaN(liquidCoefficientOfCubicalExpansion))
             {
                 // When no data is present the liquid falls back to 0.001 per degree.
-                liqidCoefficientOfCubicalExpansion = 0.001;
+                liquidCoefficientOfCubicalExpansion = 0.001;
             }
 
-            return liqidCoefficientOfCubicalExpansion;
+            return liquidCoefficientOfCubicalExpansion;
         }
 
         public double GasCoefficientOfCubicalExpansion(double t)
@@ -318,9 +290,9 @@ namespace HeatExchange
 
             // Ideal-gas estimate 1/T in kelvin, e.g. t = 26.85 °C gives 1/300 ≈ 0.00333. At absolute
             // zero, t == -273.15, the NaN is returned unchanged.
-            if ((double.IsNaN(gasCoefficientOfCubicalExpansion)) && !(t == -273.15))
+            if ((double.IsNaN(gasCoefficientOfCubicalExpansion)) && !(t == -BasicHeatExchanger.TK))
             {
-                gasCoefficientOfCubicalExpansion = 1 / (t + 273.15);
+                gasCoefficientOfCubicalExpansion = 1 / (t + BasicHeatExchanger.TK);
             }
 
             return gasCoefficientOfCubicalExpansion;
@@ -328,47 +300,27 @@ namespace HeatExchange
 
         public double LiquidHeatConductionCoefficient(double t)
         {
-            double liquidHeatConductionCoefficient;
-
-            liquidHeatConductionCoefficient = InterpValue(CharacteristicsCode.lambda, t);
-
-            return liquidHeatConductionCoefficient;
+            return InterpValue(CharacteristicsCode.lambda, t);
         }
 
         public double GasHeatConductionCoefficient(double t)
         {
-            double gasHeatConductionCoefficient;
-
-            gasHeatConductionCoefficient = InterpValue(CharacteristicsCode.lambda_p, t);
-
-            return gasHeatConductionCoefficient;
+            return InterpValue(CharacteristicsCode.lambda_p, t);
         }
 
         public double LiquidSpecificHeat(double t)
         {
-            double liquidSpecificHeat;
-
-            liquidSpecificHeat = InterpValue(CharacteristicsCode.c, t);
- 
-            return liquidSpecificHeat;
+            return InterpValue(CharacteristicsCode.c, t);
         }
 
         public double GasSpecificHeat(double t)
         {
-            double gasSpecificHeat;
-
-            gasSpecificHeat = InterpValue(CharacteristicsCode.c_p, t);
-            
-            return gasSpecificHeat;
+            return InterpValue(CharacteristicsCode.c_p, t);
         }
 
         public double BoilingPressure(double t)
         {
-            double boilingPressure;
-
-            boilingPressure = InterpValue(CharacteristicsCode.P, t);
-
-            return boilingPressure;
+            return InterpValue(CharacteristicsCode.P, t);
         }
 
         /// <summary>
