@@ -288,7 +288,7 @@ namespace HeatExchange.Forms
         private void contextMenuStripRichTextBox_Opening(object sender, CancelEventArgs e)
         {
             IDataObject iData = Clipboard.GetDataObject();
-            popupPaste.Enabled = iData.GetDataPresent(DataFormats.Text);
+            popupPaste.Enabled = iData != null && iData.GetDataPresent(DataFormats.Text);
 
             if (ResultRichTextBox.SelectionLength == 0)
             {

@@ -290,6 +290,11 @@ namespace HeatExchange.Tests
                 RichTextBox report = (RichTextBox)form.Controls.Find("ResultRichTextBox", true)[0];
                 ContextMenuStrip menu = report.ContextMenuStrip;
 
+                // With an empty clipboard (Mono then gives no data object) the menu opens with Вставить disabled.
+                Clipboard.Clear();
+                menu.Show(report, System.Drawing.Point.Empty);
+                Assert.False(menu.Items["popupPaste"].Enabled);
+
                 // The last line's value (Mono's RTF garbles copied Cyrillic) is pasted at that line's end,
                 // just before the report's closing empty line.
                 int start = report.Text.LastIndexOf('\t') + 1, end = report.TextLength - 1;
