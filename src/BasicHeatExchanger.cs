@@ -2413,12 +2413,6 @@ namespace HeatExchange
                         new NumericalCalculations.OneVariableFunction(DefineT22));
                         return;
                     }
-                    else if ((HeatProcess2 == HeatProcesses.Vaporation) || (HeatProcess2 == HeatProcesses.Condensation))
-                    {
-                        _recalcInitialTemperature2 = InterpBoilingTemperature2();
-                        _recalcFinalTemperature2 = _recalcInitialTemperature2;
-                        return;
-                    }
 
 
                 }
@@ -2484,11 +2478,6 @@ namespace HeatExchange
                         _recalcFinalTemperature1 = NumericalCalculations.BipartitioningMethod(tc, td,
                                                                                     new NumericalCalculations.OneVariableFunction(DefineT12));
                         return;
-                    }
-                    else if ((HeatProcess1 == HeatProcesses.Vaporation) || (HeatProcess1 == HeatProcesses.Condensation))
-                    {
-                        _recalcInitialTemperature1 = InterpBoilingTemperature1();
-                        _recalcFinalTemperature1 = _recalcInitialTemperature1;
                     }
                 }
             }
